@@ -61,9 +61,9 @@ namespace SoltaTo.Business_Repositories
 
             try
             {
-                // con is the single static connection, so this method fails with a null reference,
-                // caught below, until conOpen or conClose has set it at least once.
-                if (con.State == System.Data.ConnectionState.Closed)
+                // con is the single static connection; it is still null until conOpen or conClose
+                // has set it once, and is then opened here like a closed one.
+                if (con == null || con.State == System.Data.ConnectionState.Closed)
                 {
                     conOpen();
                 }

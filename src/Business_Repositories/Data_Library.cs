@@ -449,7 +449,7 @@ namespace SoltaTo.Business_Repositories
             }
             return Registration;
         }
-        public LantaTra GetPririRenByIdandType(int UserId, int UserType)
+        public LantaTra GetBelnezoUserByIdandType(int UserId, int UserType)
         {
             LantaTra data = null;
             string ErrorMsg = "";

@@ -1,0 +1,15 @@
+namespace SoltaTo
+{
+    /// <summary>
+    /// The Web API answer wrapper, shaped like the .asmx answers: {"d": value}.
+    /// </summary>
+    public class s<T>
+    {
+        public s(T value)
+        {
+            d = value;
+        }
+
+        public T d { get; set; }
+    }
+}

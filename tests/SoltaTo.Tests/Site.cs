@@ -1,0 +1,102 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net.Http;
+using System.Text;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace SoltaTo.Tests
+{
+    /// <summary>
+    /// The running site (scripts/start) as its users call it. Before the first test it loads the
+    /// rows no job writes (tests/seed.sql) and makes the first write after the start.
+    /// </summary>
+    public sealed class Site
+    {
+        public const string Root = "http://127.0.0.1:8080";
+        public const string Service = Root + "/Business_Repositories/BL_Library_WB_Service.asmx/";
+        public static readonly HttpClient Http = new HttpClient(new HttpClientHandler { UseCookies = false });
+        public static readonly string RepoRoot = FindRoot();
+
+        /// <summary>The answer of Changed_Password made as the first write after the start.</summary>
+        public readonly string FirstWrite;
+
+        public Site()
+        {
+            Sql(File.ReadAllText(Path.Combine(RepoRoot, "tests", "seed.sql")));
+            FirstWrite = (string)Post("Changed_Password", new { Obj = new { id = 9001, Password = "seed-old", Changed_Password = "seed-new" } })["message"];
+        }
+
+        private static string FindRoot()
+        {
+            string dir = AppContext.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(dir, "scripts")))
+            {
+                dir = Path.GetDirectoryName(dir);
+            }
+            return dir;
+        }
+
+        /// <summary>Runs SQL as root through the socket scripts/start made.</summary>
+        public static string Sql(string sql)
+        {
+            var info = new ProcessStartInfo("mariadb", $"--socket={RepoRoot}/.run/mysqld.sock -uroot -N soltato")
+            {
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+            };
+            using var process = Process.Start(info);
+            process.StandardInput.Write(sql);
+            process.StandardInput.Close();
+            string output = process.StandardOutput.ReadToEnd().Trim();
+            process.WaitForExit();
+            return output;
+        }
+
+        /// <summary>The raw body of a GET to a service method.</summary>
+        public static string Raw(string method, string query = "")
+        {
+            return Http.GetStringAsync(Service + method + "?" + query).Result;
+        }
+
+        /// <summary>The "d" of a GET answer, without the JSONP parentheses.</summary>
+        public static string Get(string method, string query = "")
+        {
+            return D(Raw(method, query));
+        }
+
+        /// <summary>The "d" of a GET answer, parsed as the JSON text it holds.</summary>
+        public static JToken GetJson(string method, string query = "")
+        {
+            return JToken.Parse(Get(method, query));
+        }
+
+        /// <summary>The "d" of the answer to a POST of a JSON body to a service method.</summary>
+        public static string PostText(string method, object body)
+        {
+            var content = new StringContent(JsonConvert.SerializeObject(body), Encoding.UTF8, "application/json");
+            return D(Http.PostAsync(Service + method, content).Result.Content.ReadAsStringAsync().Result);
+        }
+
+        /// <summary>The "d" of the answer to a POST, parsed as the JSON text it holds.</summary>
+        public static JToken Post(string method, object body)
+        {
+            return JToken.Parse(PostText(method, body));
+        }
+
+        private static string D(string raw)
+        {
+            string json = raw.Substring(raw.IndexOf('(') + 1, raw.LastIndexOf(')') - raw.IndexOf('(') - 1);
+            return (string)JObject.Parse(json)["d"];
+        }
+    }
+
+    [CollectionDefinition("Site")]
+    public class SiteCollection : ICollectionFixture<Site>
+    {
+    }
+}

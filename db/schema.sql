@@ -44,6 +44,44 @@ CREATE TABLE IF NOT EXISTS Client_Info (
   Completed_Date VARCHAR(50)
 );
 
+CREATE TABLE IF NOT EXISTS Training_Class_Scheduler (
+  id INT AUTO_INCREMENT PRIMARY KEY,
+  Scheduler_For INT NOT NULL DEFAULT 0,
+  Schedule_Date DATETIME,
+  Training_Time_From VARCHAR(50),
+  Training_Time_To VARCHAR(50),
+  Training_Subject VARCHAR(500),
+  Training_Description TEXT,
+  IsActive TINYINT(1) NOT NULL DEFAULT 1
+);
+
+CREATE TABLE IF NOT EXISTS Student_Career (
+  id INT AUTO_INCREMENT PRIMARY KEY,
+  Added_Date DATETIME,
+  Career_Subject VARCHAR(500),
+  Description TEXT,
+  IsActive TINYINT(1) NOT NULL DEFAULT 1
+);
+
+CREATE TABLE IF NOT EXISTS Client_ImageGallery (
+  id INT AUTO_INCREMENT PRIMARY KEY,
+  Uploaded_On DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  Uploaded_By INT NOT NULL DEFAULT 0,
+  ClientID INT NOT NULL DEFAULT 0,
+  MediaType INT NOT NULL DEFAULT 0,
+  ImageName VARCHAR(500),
+  ImagePath VARCHAR(500),
+  GalleryID INT NOT NULL DEFAULT 0,
+  IsActive TINYINT(1) NOT NULL DEFAULT 1
+);
+
+CREATE TABLE IF NOT EXISTS Gallery_Categories (
+  id INT AUTO_INCREMENT PRIMARY KEY,
+  client_id INT NOT NULL DEFAULT 0,
+  category_name VARCHAR(200),
+  ParentCategryID INT NOT NULL DEFAULT 0
+);
+
 DELIMITER //
 
 CREATE OR REPLACE PROCEDURE Sp_Client_CoreLogin_WB_Operations(
@@ -78,6 +116,81 @@ BEGIN
     SELECT u.* FROM Client_Community_Users u WHERE Login_For = 0 OR u.Login_For = Login_For;
   ELSEIF Command = 'GetClients' THEN
     SELECT c.* FROM Client_Info c;
+  END IF;
+END //
+
+CREATE OR REPLACE PROCEDURE Sp_Client_Welbebex_WB_Operations(
+  IN Command VARCHAR(50), IN id INT, IN Scheduler_For INT, IN Schedule_Date DATETIME,
+  IN Training_Time_From VARCHAR(50), IN Training_Time_To VARCHAR(50), IN Training_Subject VARCHAR(500),
+  IN Training_Description TEXT, IN IsActive TINYINT(1), IN Added_Date DATETIME,
+  IN Career_Subject VARCHAR(500), IN Description TEXT)
+BEGIN
+  IF Command = 'AddSchedule' THEN
+    INSERT INTO Training_Class_Scheduler (Scheduler_For, Schedule_Date, Training_Time_From, Training_Time_To,
+      Training_Subject, Training_Description, IsActive)
+    VALUES (Scheduler_For, Schedule_Date, Training_Time_From, Training_Time_To,
+      Training_Subject, Training_Description, 1);
+  ELSEIF Command = 'GetSchedule' THEN
+    SELECT t.* FROM Training_Class_Scheduler t WHERE t.Scheduler_For = Scheduler_For;
+  ELSEIF Command = 'GetActiveSchedule' THEN
+    SELECT t.* FROM Training_Class_Scheduler t
+     WHERE t.Scheduler_For = Scheduler_For AND t.IsActive = IsActive;
+  ELSEIF Command = 'UpdateSchedule' THEN
+    UPDATE Training_Class_Scheduler t SET t.Schedule_Date = Schedule_Date,
+      t.Training_Time_From = Training_Time_From, t.Training_Time_To = Training_Time_To,
+      t.Training_Subject = Training_Subject, t.Training_Description = Training_Description,
+      t.IsActive = IsActive
+     WHERE t.id = id;
+  ELSEIF Command = 'DeleteSchedule' THEN
+    DELETE t FROM Training_Class_Scheduler t WHERE t.id = id;
+  ELSEIF Command = 'AddCareer' THEN
+    INSERT INTO Student_Career (Added_Date, Career_Subject, Description, IsActive)
+    VALUES (Added_Date, Career_Subject, Description, IsActive);
+  ELSEIF Command = 'GetCareer' THEN
+    SELECT c.* FROM Student_Career c WHERE c.IsActive = IsActive;
+  ELSEIF Command = 'UpdateCareer' THEN
+    UPDATE Student_Career c SET c.Added_Date = Added_Date, c.Career_Subject = Career_Subject,
+      c.Description = Description, c.IsActive = IsActive
+     WHERE c.id = id;
+  ELSEIF Command = 'DeleteCareer' THEN
+    DELETE c FROM Student_Career c WHERE c.id = id;
+  END IF;
+END //
+
+CREATE OR REPLACE PROCEDURE Sp_Manage_Client_ImageGallery(
+  IN Command VARCHAR(50), IN id INT, IN Uploaded_By INT, IN ClientID INT, IN ImageName VARCHAR(500),
+  IN ImagePath VARCHAR(500), IN IsActive TINYINT(1), IN CategoryName VARCHAR(200),
+  IN ParentCategryID INT, IN webRequest INT, IN CategoryID INT)
+BEGIN
+  IF Command = 'AddPictures' THEN
+    INSERT INTO Client_ImageGallery (Uploaded_On, Uploaded_By, ClientID, ImageName, ImagePath, IsActive)
+    VALUES (NOW(), Uploaded_By, ClientID, ImageName, ImagePath, 1);
+  ELSEIF Command = 'ViewPictures' THEN
+    SELECT g.* FROM Client_ImageGallery g WHERE g.ClientID = ClientID;
+  ELSEIF Command = 'UpdatePictures' THEN
+    UPDATE Client_ImageGallery g SET g.IsActive = IsActive WHERE g.id = id;
+  ELSEIF Command = 'DeletePictures' THEN
+    DELETE g FROM Client_ImageGallery g WHERE g.id = id;
+  ELSEIF Command = 'Insert' THEN
+    INSERT INTO Gallery_Categories (client_id, category_name, ParentCategryID)
+    VALUES (ClientID, CategoryName, IFNULL(ParentCategryID, 0));
+  ELSEIF Command = 'Update' THEN
+    UPDATE Gallery_Categories c SET c.category_name = CategoryName,
+      c.ParentCategryID = IFNULL(ParentCategryID, 0)
+     WHERE c.id = id;
+  ELSEIF Command = 'Delete' THEN
+    DELETE c FROM Gallery_Categories c WHERE c.id = id;
+  ELSEIF Command = 'GetCategory' THEN
+    SELECT c.*, (SELECT COUNT(*) FROM Gallery_Categories s WHERE s.ParentCategryID = c.id) AS FolderCount
+      FROM Gallery_Categories c WHERE c.client_id = ClientID AND c.ParentCategryID = 0;
+  ELSEIF Command = 'GetSubCategory' THEN
+    SELECT c.*, p.category_name AS ParentCategoryName
+      FROM Gallery_Categories c JOIN Gallery_Categories p ON p.id = c.ParentCategryID
+     WHERE c.client_id = ClientID AND c.ParentCategryID = ParentCategryID;
+  ELSEIF Command = 'GetPictureByFolder' THEN
+    SELECT g.*, c.category_name AS CategoryName
+      FROM Client_ImageGallery g JOIN Gallery_Categories c ON c.id = g.GalleryID
+     WHERE g.ClientID = ClientID AND g.GalleryID = CategoryID;
   END IF;
 END //
 

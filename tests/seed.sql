@@ -7,3 +7,7 @@ REPLACE INTO Client_Login (id, Full_Name, Email, UserName, Password, ClientId, S
 REPLACE INTO Client_MenuTabs (id, ClientId, Menu_Name) VALUES
   (9103, 7, 'Gallery'), (9101, 7, 'Home'), (9102, 8, 'Other client');
 REPLACE INTO Client_Info (id, InstituteName) VALUES (9001, 'Seed Institute');
+REPLACE INTO Gallery_Categories (id, client_id, category_name, ParentCategryID) VALUES (9201, 9200, 'Seed Folder', 0);
+REPLACE INTO Client_ImageGallery (id, Uploaded_By, ClientID, ImageName, ImagePath, GalleryID) VALUES
+  (9201, 9200, 9200, 'seed-in-folder.png', 'Uploads/Gallery/9200', 9201),
+  (9202, 9200, 9200, 'seed-loose.png', 'Uploads/Gallery/9200', 0);

@@ -88,6 +88,22 @@ namespace SoltaTo.Tests
             return JToken.Parse(PostText(method, body));
         }
 
+        /// <summary>POSTs a small picture as multipart/form-data with cookie U_ClientID.</summary>
+        public static string Upload(string url, int clientId)
+        {
+            var form = new MultipartFormDataContent();
+            form.Add(new ByteArrayContent(new byte[] { 137, 80, 78, 71 }), "file", "picture.png");
+            var request = new HttpRequestMessage(HttpMethod.Post, url) { Content = form };
+            request.Headers.Add("Cookie", "U_ClientID=" + clientId);
+            return Http.SendAsync(request).Result.Content.ReadAsStringAsync().Result;
+        }
+
+        /// <summary>A number no earlier run used, for rows a test makes.</summary>
+        public static int NewNumber()
+        {
+            return Math.Abs(Guid.NewGuid().GetHashCode() % 1000000) + 100000;
+        }
+
         private static string D(string raw)
         {
             string json = raw.Substring(raw.IndexOf('(') + 1, raw.LastIndexOf(')') - raw.IndexOf('(') - 1);

@@ -82,6 +82,55 @@ CREATE TABLE IF NOT EXISTS Gallery_Categories (
   ParentCategryID INT NOT NULL DEFAULT 0
 );
 
+CREATE TABLE IF NOT EXISTS Academy_Registration (
+  id INT AUTO_INCREMENT PRIMARY KEY,
+  Created_On DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  Updated_On DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  Reg_Type INT NOT NULL DEFAULT 0,
+  Name VARCHAR(200),
+  Contact VARCHAR(50),
+  Email VARCHAR(200),
+  DOB DATETIME,
+  Address VARCHAR(500),
+  CourseDetails VARCHAR(500),
+  PersonalDetailsJSON TEXT,
+  School_CollegeName VARCHAR(200),
+  School_CollegeTiming VARCHAR(100),
+  UserName VARCHAR(200),
+  Password VARCHAR(200),
+  Student_ID INT NOT NULL DEFAULT 0,
+  StudentUsername VARCHAR(200),
+  ChildName VARCHAR(200),
+  IsSubmitted TINYINT(1) NOT NULL DEFAULT 0,
+  IsActive TINYINT(1) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE IF NOT EXISTS Academy_Attendance (
+  id INT AUTO_INCREMENT PRIMARY KEY,
+  Student_ID INT NOT NULL,
+  Attendance_On DATE NOT NULL,
+  UNIQUE KEY one_mark_a_day (Student_ID, Attendance_On)
+);
+
+CREATE TABLE IF NOT EXISTS Academy_Reviews (
+  id INT AUTO_INCREMENT PRIMARY KEY,
+  Added_On DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  Updated_On DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  StudentID INT NOT NULL,
+  Rating INT NOT NULL DEFAULT 0,
+  Review TEXT
+);
+
+CREATE TABLE IF NOT EXISTS Academy_Enquiries (
+  id INT AUTO_INCREMENT PRIMARY KEY,
+  Enquired_On DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  FullName VARCHAR(200),
+  EmailID VARCHAR(200),
+  Contact VARCHAR(50),
+  Age INT NOT NULL DEFAULT 0,
+  LookingFor VARCHAR(500)
+);
+
 DELIMITER //
 
 CREATE OR REPLACE PROCEDURE Sp_Client_CoreLogin_WB_Operations(
@@ -191,6 +240,59 @@ BEGIN
     SELECT g.*, c.category_name AS CategoryName
       FROM Client_ImageGallery g JOIN Gallery_Categories c ON c.id = g.GalleryID
      WHERE g.ClientID = ClientID AND g.GalleryID = CategoryID;
+  END IF;
+END //
+
+CREATE OR REPLACE PROCEDURE Sp_Client_ObvoVik_WB_Operations(
+  IN Command VARCHAR(50), IN id INT, IN Reg_Type INT, IN CourseDetails VARCHAR(500), IN Name VARCHAR(200),
+  IN Contact VARCHAR(50), IN Email VARCHAR(200), IN DOB DATETIME, IN Address VARCHAR(500),
+  IN PersonalDetailsJSON TEXT, IN School_CollegeName VARCHAR(200), IN School_CollegeTiming VARCHAR(100),
+  IN UserName VARCHAR(200), IN Password VARCHAR(200), IN Student_ID INT, IN IsSubmitted TINYINT(1),
+  IN IsActive TINYINT(1), IN StudentUsername VARCHAR(200), IN Created_On DATE, IN Rating INT,
+  IN Review TEXT, IN Age INT)
+BEGIN
+  IF Command = 'AddCommunity' THEN
+    INSERT INTO Academy_Registration (Reg_Type, CourseDetails, Name, Contact, Email, DOB, Address,
+      PersonalDetailsJSON, School_CollegeName, School_CollegeTiming, UserName, Password, Student_ID,
+      IsSubmitted, IsActive, StudentUsername)
+    VALUES (Reg_Type, CourseDetails, Name, Contact, Email, DOB, Address,
+      PersonalDetailsJSON, School_CollegeName, School_CollegeTiming, UserName, Password, Student_ID,
+      IsSubmitted, IsActive, StudentUsername);
+  ELSEIF Command = 'UpdateCommunity' THEN
+    UPDATE Academy_Registration r SET r.Reg_Type = Reg_Type, r.CourseDetails = CourseDetails,
+      r.Name = Name, r.Contact = Contact, r.Email = Email, r.DOB = DOB, r.Address = Address,
+      r.PersonalDetailsJSON = PersonalDetailsJSON, r.School_CollegeName = School_CollegeName,
+      r.School_CollegeTiming = School_CollegeTiming, r.UserName = UserName, r.Password = Password,
+      r.StudentUsername = StudentUsername, r.IsActive = IsActive, r.Updated_On = NOW()
+     WHERE r.id = id;
+  ELSEIF Command = 'GetCommnunity' THEN
+    SELECT r.* FROM Academy_Registration r;
+  ELSEIF Command = 'GetUserByIdandType' THEN
+    SELECT r.* FROM Academy_Registration r WHERE r.id = id AND r.Reg_Type = Reg_Type;
+  ELSEIF Command = 'AddAttendance' THEN
+    INSERT IGNORE INTO Academy_Attendance (Student_ID, Attendance_On) VALUES (Student_ID, Created_On);
+  ELSEIF Command = 'GetStudentListForMarking' THEN
+    SELECT a.id, r.id AS StudentID, r.Name, a.Attendance_On,
+      (SELECT COUNT(*) FROM Academy_Attendance d WHERE d.Student_ID = r.id) AS DayCount
+      FROM Academy_Registration r
+      LEFT JOIN Academy_Attendance a ON a.Student_ID = r.id AND a.Attendance_On = Created_On
+     WHERE r.IsActive = 1;
+  ELSEIF Command = 'GetAttendanceByStudents' THEN
+    SELECT a.id, a.Student_ID AS StudentID, r.Name, a.Attendance_On
+      FROM Academy_Attendance a JOIN Academy_Registration r ON r.id = a.Student_ID
+     WHERE a.Student_ID = Student_ID ORDER BY a.Attendance_On;
+  ELSEIF Command = 'AddReviews' THEN
+    INSERT INTO Academy_Reviews (Added_On, StudentID, Rating, Review)
+    VALUES (Created_On, Student_ID, Rating, Review);
+  ELSEIF Command = 'GetReviewsByStudentID' THEN
+    SELECT v.* FROM Academy_Reviews v WHERE Student_ID = 0 OR v.StudentID = Student_ID;
+  ELSEIF Command = 'AddEnquiries' THEN
+    INSERT INTO Academy_Enquiries (FullName, EmailID, Contact, Age, LookingFor)
+    VALUES (Name, Email, Contact, Age, CourseDetails);
+  ELSEIF Command = 'GetEnquiries' THEN
+    SELECT e.* FROM Academy_Enquiries e;
+  ELSEIF Command = 'GetLatestAdvertisement' THEN
+    SELECT g.* FROM Client_ImageGallery g WHERE g.IsActive = 1 ORDER BY g.Uploaded_On DESC, g.id DESC;
   END IF;
 END //
 

@@ -439,7 +439,7 @@ namespace SoltaTo.Business_Repositories
             string Error = "";
 
             Dictionary<string, object> objDic = new Dictionary<string, object>();
-            string CommandName = "Sp_Client_BelnezoAcademy_WB_Operations";
+            string CommandName = "Sp_Client_ObvoVik_WB_Operations";
             objDic.Add("Command", "GetCommnunity");
 
             return JsonConvert.SerializeObject(Bl_Obj.GetLantaTra(CommandName, objDic, out Error));
@@ -475,7 +475,7 @@ namespace SoltaTo.Business_Repositories
             List<StudentAttendance> ItemList = new List<StudentAttendance>();
 
             Dictionary<string, object> objDic = new Dictionary<string, object>();
-            string CommandName = "Sp_Client_BelnezoAcademy_WB_Operations";
+            string CommandName = "Sp_Client_ObvoVik_WB_Operations";
             objDic.Add("Command", "GetStudentListForMarking");
             objDic.Add("Created_On", DateTime.Now.ToString("yyyy-MM-dd"));
 
@@ -490,7 +490,7 @@ namespace SoltaTo.Business_Repositories
             List<StudentAttendance> ItemList = new List<StudentAttendance>();
 
             Dictionary<string, object> objDic = new Dictionary<string, object>();
-            string CommandName = "Sp_Client_BelnezoAcademy_WB_Operations";
+            string CommandName = "Sp_Client_ObvoVik_WB_Operations";
             objDic.Add("Command", "GetAttendanceByStudents");
             objDic.Add("Student_ID", StudentID);
 
@@ -512,7 +512,7 @@ namespace SoltaTo.Business_Repositories
             List<StudentReviews> ItemList = new List<StudentReviews>();
 
             Dictionary<string, object> objDic = new Dictionary<string, object>();
-            string CommandName = "Sp_Client_BelnezoAcademy_WB_Operations";
+            string CommandName = "Sp_Client_ObvoVik_WB_Operations";
             objDic.Add("Command", "GetReviewsByStudentID");
             objDic.Add("Student_ID", Id);
             objDic.Add("Created_On", DateTime.Now.ToString("yyyy-MM-dd"));
@@ -527,7 +527,7 @@ namespace SoltaTo.Business_Repositories
             string Error = "";
 
             Dictionary<string, object> objDic = new Dictionary<string, object>();
-            string CommandName = "Sp_Client_BelnezoAcademy_WB_Operations";
+            string CommandName = "Sp_Client_ObvoVik_WB_Operations";
             objDic.Add("Command", "GetCommnunity");
 
             return JsonConvert.SerializeObject(Bl_Obj.GetLantaTra(CommandName, objDic, out Error).Where(x => (x.UserName == Username || x.Email == Username) && x.Reg_Type == Reg_Type).Select(x => new LantaTra { UserName = x.UserName, Password = x.Password }).FirstOrDefault());
@@ -552,7 +552,7 @@ namespace SoltaTo.Business_Repositories
             List<StudentEnquiries> ItemList = new List<StudentEnquiries>();
 
             Dictionary<string, object> objDic = new Dictionary<string, object>();
-            string CommandName = "Sp_Client_BelnezoAcademy_WB_Operations";
+            string CommandName = "Sp_Client_ObvoVik_WB_Operations";
             objDic.Add("Command", "GetEnquiries");
 
             return JsonConvert.SerializeObject(Bl_Obj.GetStudentsEnquiries(CommandName, objDic, out Error));
@@ -565,7 +565,7 @@ namespace SoltaTo.Business_Repositories
             string Error = "";
             ImageGallery ItemRes = new ImageGallery();
             Dictionary<string, object> objDic = new Dictionary<string, object>();
-            string CommandName = "Sp_Client_BelnezoAcademy_WB_Operations";
+            string CommandName = "Sp_Client_ObvoVik_WB_Operations";
             objDic.Add("Command", "GetLatestAdvertisement");
 
             return JsonConvert.SerializeObject(Bl_Obj.GetLatestAdvertisement(CommandName, objDic, out Error).FirstOrDefault());

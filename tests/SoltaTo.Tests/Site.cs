@@ -25,6 +25,9 @@ namespace SoltaTo.Tests
         /// <summary>The answer of Changed_Password made as the first write after the start.</summary>
         public readonly string FirstWrite;
 
+        /// <summary>The mail the site sends.</summary>
+        public readonly SmtpSink Mail = new SmtpSink();
+
         public Site()
         {
             Sql(File.ReadAllText(Path.Combine(RepoRoot, "tests", "seed.sql")));

@@ -131,6 +131,164 @@ CREATE TABLE IF NOT EXISTS Academy_Enquiries (
   LookingFor VARCHAR(500)
 );
 
+CREATE TABLE IF NOT EXISTS Lantavio_Activity (
+  id INT AUTO_INCREMENT PRIMARY KEY,
+  Created_Datetime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  Created_By INT NOT NULL DEFAULT 0,
+  Updated_Datetime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  Updated_By INT NOT NULL DEFAULT 0,
+  Activity_Name VARCHAR(200),
+  Activity_By VARCHAR(200),
+  Activity_Description TEXT,
+  Activity_Picture VARCHAR(500),
+  Status TINYINT(1) NOT NULL DEFAULT 1
+);
+
+CREATE TABLE IF NOT EXISTS Lantavio_Campaign (
+  id INT AUTO_INCREMENT PRIMARY KEY,
+  Created_Datetime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  Created_By INT NOT NULL DEFAULT 0,
+  Updated_Datetime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  Updated_By INT NOT NULL DEFAULT 0,
+  Campaign_Name VARCHAR(200),
+  Campaign_Location VARCHAR(200),
+  Campaign_Address VARCHAR(500),
+  Campaign_Date DATETIME,
+  Campaign_Time_From VARCHAR(50),
+  Campaign_Time_To VARCHAR(50),
+  Campaign_Description TEXT,
+  Campaign_Picture VARCHAR(500),
+  Status TINYINT(1) NOT NULL DEFAULT 1
+);
+
+CREATE TABLE IF NOT EXISTS Lantavio_Gallery LIKE Client_ImageGallery;
+CREATE TABLE IF NOT EXISTS Political_Activity LIKE Lantavio_Activity;
+CREATE TABLE IF NOT EXISTS Political_Campaign LIKE Lantavio_Campaign;
+CREATE TABLE IF NOT EXISTS Political_Gallery LIKE Client_ImageGallery;
+
+CREATE TABLE IF NOT EXISTS Matrix_About (
+  id INT AUTO_INCREMENT PRIMARY KEY,
+  About_Content TEXT
+);
+
+CREATE TABLE IF NOT EXISTS Matrix_Services (
+  id INT AUTO_INCREMENT PRIMARY KEY,
+  Created_By INT NOT NULL DEFAULT 0,
+  Created_Datetime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  Updated_By INT NOT NULL DEFAULT 0,
+  Updated_Datetime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  ServiceName VARCHAR(200),
+  ServiceIcon VARCHAR(500),
+  ServicePicture VARCHAR(500),
+  ServiceDescription TEXT,
+  Status TINYINT(1) NOT NULL DEFAULT 1
+);
+
+CREATE TABLE IF NOT EXISTS Matrix_Portfolio (
+  id INT AUTO_INCREMENT PRIMARY KEY,
+  Created_By INT NOT NULL DEFAULT 0,
+  Created_Datetime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  Updated_By INT NOT NULL DEFAULT 0,
+  Updated_Datetime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  ProjectName VARCHAR(200),
+  ProjectType VARCHAR(200),
+  ProjectDemoLink VARCHAR(500),
+  ProjectPicture VARCHAR(500),
+  ProjectDescription TEXT,
+  Status TINYINT(1) NOT NULL DEFAULT 1
+);
+
+CREATE TABLE IF NOT EXISTS Matrix_FAQ (
+  id INT AUTO_INCREMENT PRIMARY KEY,
+  Created_By INT NOT NULL DEFAULT 0,
+  Created_Datetime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  Updated_By INT NOT NULL DEFAULT 0,
+  Updated_Datetime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  FAQ_Ques TEXT,
+  FAQ_Description TEXT,
+  Status TINYINT(1) NOT NULL DEFAULT 1
+);
+
+CREATE TABLE IF NOT EXISTS Matrix_Blogs (
+  id INT AUTO_INCREMENT PRIMARY KEY,
+  Created_By INT NOT NULL DEFAULT 0,
+  Created_Datetime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  Updated_By INT NOT NULL DEFAULT 0,
+  Updated_Datetime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  ClientID INT NOT NULL DEFAULT 0,
+  Blog_Subject VARCHAR(500),
+  Blog_Picture VARCHAR(500),
+  Blog_Description TEXT,
+  BlogPlainContent TEXT,
+  BlogSeoLink VARCHAR(500),
+  Status TINYINT(1) NOT NULL DEFAULT 1
+);
+
+CREATE TABLE IF NOT EXISTS Eagles_Blog LIKE Matrix_Blogs;
+
+CREATE TABLE IF NOT EXISTS Seo_Keywords (
+  id INT AUTO_INCREMENT PRIMARY KEY,
+  Client_Id INT NOT NULL DEFAULT 0,
+  Seo_datetime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  Seo_id INT NOT NULL DEFAULT 0,
+  Seo_subject VARCHAR(200),
+  AreaName VARCHAR(200),
+  Seo_keyword TEXT,
+  Meta_description TEXT,
+  Page_title VARCHAR(500),
+  Meta_keywords TEXT
+);
+
+CREATE TABLE IF NOT EXISTS Evvemex_Courses (
+  id INT AUTO_INCREMENT PRIMARY KEY,
+  Created_By INT NOT NULL DEFAULT 0,
+  Created_Datetime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  Updated_By INT NOT NULL DEFAULT 0,
+  Updated_Datetime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  CourseName VARCHAR(200),
+  CourseDuration VARCHAR(100),
+  CourseFees DECIMAL(12,2) NOT NULL DEFAULT 0,
+  CoursePicture VARCHAR(500),
+  CourseDescription TEXT,
+  Status TINYINT(1) NOT NULL DEFAULT 1
+);
+
+CREATE TABLE IF NOT EXISTS Excellent_Courses LIKE Evvemex_Courses;
+
+CREATE TABLE IF NOT EXISTS Excellent_TeacherDetails (
+  id INT AUTO_INCREMENT PRIMARY KEY,
+  Created_By INT NOT NULL DEFAULT 0,
+  Created_Datetime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  Updated_By INT NOT NULL DEFAULT 0,
+  Updated_Datetime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  TeacherName VARCHAR(200),
+  TeacherPicture VARCHAR(500),
+  TeacherDescription TEXT,
+  Status TINYINT(1) NOT NULL DEFAULT 1
+);
+
+CREATE TABLE IF NOT EXISTS Excellent_Tutorial (
+  id INT AUTO_INCREMENT PRIMARY KEY,
+  Created_By INT NOT NULL DEFAULT 0,
+  Created_Datetime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  Updated_By INT NOT NULL DEFAULT 0,
+  Updated_Datetime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  TutorialName VARCHAR(200),
+  TutorialPath VARCHAR(500),
+  Status TINYINT(1) NOT NULL DEFAULT 1
+);
+
+CREATE TABLE IF NOT EXISTS Client_Testimonial (
+  id INT AUTO_INCREMENT PRIMARY KEY,
+  Created_Datetime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  Updated_Datetime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  ClientID INT NOT NULL DEFAULT 0,
+  TestimonialName VARCHAR(200),
+  Testimonial_Picture VARCHAR(500),
+  TestimonialContent TEXT,
+  Status TINYINT(1) NOT NULL DEFAULT 1
+);
+
 DELIMITER //
 
 CREATE OR REPLACE PROCEDURE Sp_Client_CoreLogin_WB_Operations(
@@ -293,6 +451,107 @@ BEGIN
     SELECT e.* FROM Academy_Enquiries e;
   ELSEIF Command = 'GetLatestAdvertisement' THEN
     SELECT g.* FROM Client_ImageGallery g WHERE g.IsActive = 1 ORDER BY g.Uploaded_On DESC, g.id DESC;
+  END IF;
+END //
+
+CREATE OR REPLACE PROCEDURE Sp_Manage_Misc_Actions_Lantavio(
+  IN command VARCHAR(50), IN action_type VARCHAR(50), IN id INT)
+BEGIN
+  DECLARE home TINYINT(1) DEFAULT command = 'GetHomeLantavioModules';
+  IF action_type = 'activities' THEN
+    SELECT a.* FROM Lantavio_Activity a WHERE IF(home, a.Status = 1, a.id = id);
+  ELSEIF action_type = 'campaigns' THEN
+    SELECT c.* FROM Lantavio_Campaign c WHERE IF(home, c.Status = 1, c.id = id);
+  ELSEIF action_type = 'gallery' THEN
+    SELECT g.* FROM Lantavio_Gallery g WHERE IF(home, g.IsActive = 1, g.id = id);
+  END IF;
+END //
+
+CREATE OR REPLACE PROCEDURE Sp_Manage_Misc_Actions_Political(
+  IN command VARCHAR(50), IN action_type VARCHAR(50), IN id INT)
+BEGIN
+  DECLARE home TINYINT(1) DEFAULT command = 'GetHomePoliticalModules';
+  IF action_type = 'activities' THEN
+    SELECT a.* FROM Political_Activity a WHERE IF(home, a.Status = 1, a.id = id);
+  ELSEIF action_type = 'campaigns' THEN
+    SELECT c.* FROM Political_Campaign c WHERE IF(home, c.Status = 1, c.id = id);
+  ELSEIF action_type = 'gallery' THEN
+    SELECT g.* FROM Political_Gallery g WHERE IF(home, g.IsActive = 1, g.id = id);
+  END IF;
+END //
+
+CREATE OR REPLACE PROCEDURE Sp_Manage_Matrix_CMS(
+  IN Command VARCHAR(50), IN LinkAreaName VARCHAR(200), IN LinkArticleName VARCHAR(500),
+  IN SeoType VARCHAR(200), IN ClientID INT)
+BEGIN
+  IF Command = 'GetAbout' THEN
+    SELECT a.* FROM Matrix_About a ORDER BY a.id LIMIT 1;
+  ELSEIF Command = 'GetAllServices' THEN
+    SELECT v.* FROM Matrix_Services v;
+  ELSEIF Command = 'GetAllPortfolio' THEN
+    SELECT p.* FROM Matrix_Portfolio p;
+  ELSEIF Command = 'GetFAQ' THEN
+    SELECT f.* FROM Matrix_FAQ f;
+  ELSEIF Command = 'GetBlog' THEN
+    SELECT b.* FROM Matrix_Blogs b;
+  ELSEIF Command = 'GetBlogByLink' THEN
+    SELECT b.*, k.Page_title AS page_title, k.Meta_description AS meta_description, k.Meta_keywords AS meta_keywords
+      FROM Matrix_Blogs b
+      LEFT JOIN Seo_Keywords k ON k.Seo_id = b.id AND k.Seo_subject = SeoType
+       AND k.AreaName = LinkAreaName AND k.Client_Id = ClientID
+     WHERE b.BlogSeoLink = LinkArticleName;
+  END IF;
+END //
+
+CREATE OR REPLACE PROCEDURE sp_tbl_SEO_Tool(
+  IN command VARCHAR(50), IN id INT, IN ClientID INT, IN seo_subject VARCHAR(200), IN seo_id INT,
+  IN seo_keyword TEXT, IN meta_description TEXT, IN meta_keywords TEXT, IN page_title VARCHAR(500),
+  IN AreaName VARCHAR(200), IN seoTableName VARCHAR(100))
+BEGIN
+  IF command = 'Insert' THEN
+    INSERT INTO Seo_Keywords (Client_Id, Seo_id, Seo_subject, AreaName, Seo_keyword, Meta_description, Page_title, Meta_keywords)
+    VALUES (ClientID, seo_id, seo_subject, AreaName, seo_keyword, meta_description, page_title, meta_keywords);
+  ELSEIF command = 'Update' THEN
+    UPDATE Seo_Keywords k SET k.Client_Id = ClientID, k.Seo_id = seo_id, k.Seo_subject = seo_subject,
+      k.AreaName = AreaName, k.Seo_keyword = seo_keyword, k.Meta_description = meta_description,
+      k.Page_title = page_title, k.Meta_keywords = meta_keywords, k.Seo_datetime = NOW()
+     WHERE k.id = id;
+  ELSEIF command = 'Delete' THEN
+    DELETE k FROM Seo_Keywords k WHERE k.id = id;
+  ELSEIF command = 'get_keywords' THEN
+    SELECT k.* FROM Seo_Keywords k
+     WHERE k.Seo_subject = seo_subject AND (seo_id = 0 OR k.Seo_id = seo_id)
+       AND (ClientID = 0 OR k.Client_Id = ClientID);
+  ELSEIF command = 'GetSeoLink' THEN
+    SELECT CASE seoTableName
+      WHEN 'Matrix_Blogs' THEN (SELECT b.BlogSeoLink FROM Matrix_Blogs b WHERE b.id = seo_id)
+      WHEN 'Eagles_Blog' THEN (SELECT b.BlogSeoLink FROM Eagles_Blog b WHERE b.id = seo_id)
+    END AS BlogSeoLink;
+  END IF;
+END //
+
+CREATE OR REPLACE PROCEDURE Sp_Manage_Evvemex_CMS(IN Command VARCHAR(50))
+BEGIN
+  IF Command = 'GetCourse' THEN
+    SELECT c.* FROM Evvemex_Courses c;
+  END IF;
+END //
+
+CREATE OR REPLACE PROCEDURE Sp_Manage_Excellent_CMS(IN Command VARCHAR(50))
+BEGIN
+  IF Command = 'GetCourse' THEN
+    SELECT c.* FROM Excellent_Courses c;
+  ELSEIF Command = 'GetTeacherDetails' THEN
+    SELECT t.* FROM Excellent_TeacherDetails t;
+  ELSEIF Command = 'GetTutorial' THEN
+    SELECT t.* FROM Excellent_Tutorial t;
+  END IF;
+END //
+
+CREATE OR REPLACE PROCEDURE Sp_ManageClientTestimonial(IN Command VARCHAR(50), IN ClientID INT)
+BEGIN
+  IF Command = 'GetTestimonial' THEN
+    SELECT t.* FROM Client_Testimonial t WHERE t.ClientID = ClientID;
   END IF;
 END //
 

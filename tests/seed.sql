@@ -11,3 +11,21 @@ REPLACE INTO Gallery_Categories (id, client_id, category_name, ParentCategryID) 
 REPLACE INTO Client_ImageGallery (id, Uploaded_By, ClientID, ImageName, ImagePath, GalleryID) VALUES
   (9201, 9200, 9200, 'seed-in-folder.png', 'Uploads/Gallery/9200', 9201),
   (9202, 9200, 9200, 'seed-loose.png', 'Uploads/Gallery/9200', 0);
+REPLACE INTO Lantavio_Activity (id, Activity_Name, Status) VALUES (9301, 'Seed Lantavio Activity', 1), (9302, 'Seed Lantavio Hidden', 0);
+REPLACE INTO Lantavio_Campaign (id, Campaign_Name, Campaign_Date, Status) VALUES (9301, 'Seed Lantavio Campaign', '2026-12-24', 1);
+REPLACE INTO Lantavio_Gallery (id, ImageName, IsActive) VALUES (9301, 'seed-lantavio.png', 1);
+REPLACE INTO Political_Activity (id, Activity_Name, Status) VALUES (9311, 'Seed Political Activity', 1), (9312, 'Seed Political Hidden', 0);
+REPLACE INTO Political_Campaign (id, Campaign_Name, Campaign_Date, Status) VALUES (9311, 'Seed Political Campaign', '2026-12-24', 1);
+REPLACE INTO Political_Gallery (id, ImageName, IsActive) VALUES (9311, 'seed-political.png', 1);
+REPLACE INTO Matrix_About (id, About_Content) VALUES (1, 'Seed about');
+REPLACE INTO Matrix_Services (id, ServiceName) VALUES (9321, 'Seed Service');
+REPLACE INTO Matrix_Portfolio (id, ProjectName) VALUES (9321, 'Seed Project');
+REPLACE INTO Matrix_FAQ (id, FAQ_Ques) VALUES (9321, 'Seed question?');
+REPLACE INTO Matrix_Blogs (id, ClientID, Blog_Subject, BlogPlainContent, BlogSeoLink) VALUES (9321, 9320, 'Seed Matrix Blog', '  plain  ', 'seed-matrix-blog');
+REPLACE INTO Seo_Keywords (id, Client_Id, Seo_id, Seo_subject, AreaName, Page_title, Meta_description, Meta_keywords) VALUES
+  (9321, 9320, 9321, 'blog', 'matrix', 'Seed Page Title', 'Seed description', 'seed,keywords');
+REPLACE INTO Evvemex_Courses (id, CourseName, CourseFees, Status) VALUES (9331, 'Seed Evvemex A', 100.50, 1), (9332, 'Seed Evvemex B', 200, 1), (9333, 'Seed Evvemex Off', 300, 0);
+REPLACE INTO Excellent_Courses (id, CourseName, Status) VALUES (9341, 'Seed Excellent A', 1), (9342, 'Seed Excellent B', 1), (9343, 'Seed Excellent Off', 0);
+REPLACE INTO Excellent_TeacherDetails (id, TeacherName, Status) VALUES (9341, 'Seed Teacher A', 1), (9342, 'Seed Teacher B', 1), (9343, 'Seed Teacher Off', 0);
+REPLACE INTO Excellent_Tutorial (id, TutorialName, Status) VALUES (9341, 'Seed Tutorial A', 1), (9342, 'Seed Tutorial B', 1), (9343, 'Seed Tutorial Off', 0);
+REPLACE INTO Client_Testimonial (id, ClientID, TestimonialName, Status) VALUES (9351, 9350, 'Seed Testimonial', 1), (9352, 9351, 'Other Client Testimonial', 1);

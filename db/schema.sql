@@ -289,6 +289,94 @@ CREATE TABLE IF NOT EXISTS Client_Testimonial (
   Status TINYINT(1) NOT NULL DEFAULT 1
 );
 
+CREATE TABLE IF NOT EXISTS Calverix_Registration (
+  id INT AUTO_INCREMENT PRIMARY KEY,
+  Created_Datetime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  Updated_Datetime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  LastLogin_Datetime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  User_PhoneNo VARCHAR(50) NOT NULL,
+  UserPassword VARCHAR(200),
+  RegisteredFor INT NOT NULL DEFAULT 0,
+  IsProfileCompleted TINYINT(1) NOT NULL DEFAULT 0,
+  IsTerms_ConditionsAccepted TINYINT(1) NOT NULL DEFAULT 0,
+  Status TINYINT(1) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE IF NOT EXISTS Calverix_UserDetails (
+  id INT AUTO_INCREMENT PRIMARY KEY,
+  Created_Datetime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  Updated_Datetime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  UserID INT NOT NULL,
+  Full_Name VARCHAR(200),
+  EmailID VARCHAR(200),
+  MobileNo VARCHAR(50),
+  ProfilePicture VARCHAR(500),
+  UserDetails TEXT,
+  IsCompleted TINYINT(1) NOT NULL DEFAULT 0,
+  IsAptitudeCompleted TINYINT(1) NOT NULL DEFAULT 0,
+  Status TINYINT(1) NOT NULL DEFAULT 1
+);
+
+CREATE TABLE IF NOT EXISTS Calverix_FAQ (
+  id INT AUTO_INCREMENT PRIMARY KEY,
+  Created_Datetime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  Update_Datetime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  FAQ_Type INT NOT NULL DEFAULT 0,
+  FAQ_Question TEXT,
+  FAQ_Answer TEXT,
+  Status TINYINT(1) NOT NULL DEFAULT 1
+);
+
+CREATE TABLE IF NOT EXISTS Calverix_Courses LIKE Evvemex_Courses;
+
+CREATE TABLE IF NOT EXISTS Calverix_Blogs (
+  id INT AUTO_INCREMENT PRIMARY KEY,
+  Created_By INT NOT NULL DEFAULT 0,
+  Created_Datetime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  Updated_By INT NOT NULL DEFAULT 0,
+  Updated_Datetime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  Blog_Subject VARCHAR(500),
+  Blog_Picture VARCHAR(500),
+  Blog_Description TEXT,
+  Status TINYINT(1) NOT NULL DEFAULT 1
+);
+
+CREATE TABLE IF NOT EXISTS Calverix_AptitudeQuestions (
+  id INT AUTO_INCREMENT PRIMARY KEY,
+  Created_Datetime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  AptitudeType INT NOT NULL DEFAULT 0,
+  AptitudeQuestion TEXT,
+  Aptitude_Op_1 VARCHAR(500),
+  Aptitude_Op_2 VARCHAR(500),
+  Aptitude_Op_3 VARCHAR(500),
+  Aptitude_Op_4 VARCHAR(500),
+  Status TINYINT(1) NOT NULL DEFAULT 1
+);
+
+CREATE TABLE IF NOT EXISTS Calverix_AptitudeAnswers (
+  id INT AUTO_INCREMENT PRIMARY KEY,
+  UserID INT NOT NULL,
+  QuestionID INT NOT NULL,
+  Answer VARCHAR(500)
+);
+
+CREATE TABLE IF NOT EXISTS Calverix_TeacherSchedule (
+  id INT AUTO_INCREMENT PRIMARY KEY,
+  Created_Datetime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  Updated_Datetime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  UserID INT NOT NULL,
+  Batch_Schedule_Date DATETIME,
+  Batch_Timings VARCHAR(100),
+  Batch_Student_Name VARCHAR(200),
+  Batch_Student_Mobile VARCHAR(50),
+  Batch_Place_Address VARCHAR(500),
+  Batch_Payment_Amount DECIMAL(12,2) NOT NULL DEFAULT 0,
+  Batch_Payment_Date DATETIME,
+  IsBatchAttained TINYINT(1) NOT NULL DEFAULT 0,
+  IsPaymentCleared TINYINT(1) NOT NULL DEFAULT 0,
+  IsPaymentReceived_By_Teacher TINYINT(1) NOT NULL DEFAULT 0
+);
+
 DELIMITER //
 
 CREATE OR REPLACE PROCEDURE Sp_Client_CoreLogin_WB_Operations(
@@ -552,6 +640,97 @@ CREATE OR REPLACE PROCEDURE Sp_ManageClientTestimonial(IN Command VARCHAR(50), I
 BEGIN
   IF Command = 'GetTestimonial' THEN
     SELECT t.* FROM Client_Testimonial t WHERE t.ClientID = ClientID;
+  END IF;
+END //
+
+CREATE OR REPLACE PROCEDURE Sp_Manage_Calverix_Community(
+  IN Command VARCHAR(50), IN User_PhoneNo VARCHAR(50), IN UserPassword VARCHAR(200), IN RegisterFor INT,
+  IN IsProfileCompleted TINYINT(1), IN Status TINYINT(1), IN UserID INT, IN id INT)
+BEGIN
+  IF Command = 'VerifyUser' THEN
+    SELECT r.id FROM Calverix_Registration r WHERE r.User_PhoneNo = User_PhoneNo;
+  ELSEIF Command = 'RegisterUser' THEN
+    IF EXISTS (SELECT 1 FROM Calverix_Registration r WHERE r.User_PhoneNo = User_PhoneNo) THEN
+      SELECT -1;
+    ELSE
+      INSERT INTO Calverix_Registration (User_PhoneNo, UserPassword, RegisteredFor, IsProfileCompleted, Status)
+      VALUES (User_PhoneNo, UserPassword, RegisterFor, IFNULL(IsProfileCompleted, 0), Status);
+      SELECT LAST_INSERT_ID();
+    END IF;
+  ELSEIF Command = 'GetUser' THEN
+    SELECT r.* FROM Calverix_Registration r;
+  ELSEIF Command = 'GetUserProfDtls_ByUserID' THEN
+    SELECT d.* FROM Calverix_UserDetails d WHERE d.UserID = UserID LIMIT 1;
+  ELSEIF Command = 'GetUserProfDtlsList' THEN
+    SELECT r.id, r.User_PhoneNo, r.RegisteredFor, d.Full_Name, d.EmailID, d.MobileNo, d.ProfilePicture,
+      d.UserDetails, d.IsCompleted, d.IsAptitudeCompleted
+      FROM Calverix_Registration r LEFT JOIN Calverix_UserDetails d ON d.UserID = r.id
+     WHERE r.Status = 1 AND r.RegisteredFor = RegisterFor;
+  ELSEIF Command = 'Get_TeacherAptitudeTest' THEN
+    SELECT q.id, q.AptitudeType, q.AptitudeQuestion, q.Aptitude_Op_1, q.Aptitude_Op_2, q.Aptitude_Op_3,
+      q.Aptitude_Op_4, a.Answer
+      FROM Calverix_AptitudeAnswers a JOIN Calverix_AptitudeQuestions q ON q.id = a.QuestionID
+     WHERE a.UserID = id;
+  ELSEIF Command = 'UpdateUser' THEN
+    UPDATE Calverix_Registration r SET r.Status = Status, r.Updated_Datetime = NOW() WHERE r.id = id;
+  ELSEIF Command = 'DeleteUser' THEN
+    DELETE r FROM Calverix_Registration r WHERE r.id = id;
+  END IF;
+END //
+
+CREATE OR REPLACE PROCEDURE Sp_Manage_Calverix_CMS(
+  IN Command VARCHAR(50), IN id INT, IN FAQ_Type INT, IN FAQ_Question TEXT, IN FAQ_Answer TEXT,
+  IN Status TINYINT(1))
+BEGIN
+  IF Command = 'Insert' THEN
+    INSERT INTO Calverix_FAQ (FAQ_Type, FAQ_Question, FAQ_Answer, Status)
+    VALUES (FAQ_Type, FAQ_Question, FAQ_Answer, Status);
+  ELSEIF Command = 'Update' THEN
+    UPDATE Calverix_FAQ f SET f.FAQ_Type = FAQ_Type, f.FAQ_Question = FAQ_Question,
+      f.FAQ_Answer = FAQ_Answer, f.Status = Status, f.Update_Datetime = NOW()
+     WHERE f.id = id;
+  ELSEIF Command = 'Delete' THEN
+    DELETE f FROM Calverix_FAQ f WHERE f.id = id;
+  ELSEIF Command = 'GetFAQ' THEN
+    SELECT f.* FROM Calverix_FAQ f;
+  ELSEIF Command = 'GetCourse' THEN
+    SELECT c.* FROM Calverix_Courses c;
+  ELSEIF Command = 'GetBlog' THEN
+    SELECT b.* FROM Calverix_Blogs b;
+  ELSEIF Command = 'GetQuestion' THEN
+    SELECT q.* FROM Calverix_AptitudeQuestions q;
+  END IF;
+END //
+
+CREATE OR REPLACE PROCEDURE Sp_Manage_Calverix_TeacherSchedule(
+  IN Command VARCHAR(50), IN UserID INT, IN id INT, IN Batch_Schedule_Date DATETIME,
+  IN Batch_Timings VARCHAR(100), IN Batch_Student_Name VARCHAR(200), IN Batch_Student_Mobile VARCHAR(50),
+  IN Batch_Place_Address VARCHAR(500), IN Batch_Payment_Date DATETIME, IN IsBatchAttained TINYINT(1),
+  IN IsPaymentCleared TINYINT(1), IN IsPaymentReceived_By_Teacher TINYINT(1), IN UpdateType INT)
+BEGIN
+  IF Command = 'Insert' THEN
+    INSERT INTO Calverix_TeacherSchedule (UserID, Batch_Schedule_Date, Batch_Timings, Batch_Student_Name,
+      Batch_Student_Mobile, Batch_Place_Address, Batch_Payment_Date, IsBatchAttained, IsPaymentCleared,
+      IsPaymentReceived_By_Teacher)
+    VALUES (UserID, Batch_Schedule_Date, Batch_Timings, Batch_Student_Name,
+      Batch_Student_Mobile, Batch_Place_Address, Batch_Payment_Date, IsBatchAttained, IsPaymentCleared,
+      IsPaymentReceived_By_Teacher);
+  ELSEIF Command = 'Update' AND UpdateType = 0 THEN
+    UPDATE Calverix_TeacherSchedule t SET t.Batch_Schedule_Date = Batch_Schedule_Date,
+      t.Batch_Timings = Batch_Timings, t.Batch_Student_Name = Batch_Student_Name,
+      t.Batch_Student_Mobile = Batch_Student_Mobile, t.Batch_Place_Address = Batch_Place_Address,
+      t.Batch_Payment_Date = Batch_Payment_Date, t.Updated_Datetime = NOW()
+     WHERE t.id = id;
+  ELSEIF Command = 'Update' THEN
+    UPDATE Calverix_TeacherSchedule t SET t.IsBatchAttained = IsBatchAttained,
+      t.IsPaymentCleared = IsPaymentCleared, t.IsPaymentReceived_By_Teacher = IsPaymentReceived_By_Teacher,
+      t.Updated_Datetime = NOW()
+     WHERE t.id = id;
+  ELSEIF Command = 'Delete' THEN
+    DELETE t FROM Calverix_TeacherSchedule t WHERE t.id = id;
+  ELSEIF Command = 'SelectAllBatches' THEN
+    SELECT t.*, d.Full_Name, d.EmailID, d.MobileNo
+      FROM Calverix_TeacherSchedule t LEFT JOIN Calverix_UserDetails d ON d.UserID = t.UserID;
   END IF;
 END //
 

@@ -29,3 +29,12 @@ REPLACE INTO Excellent_Courses (id, CourseName, Status) VALUES (9341, 'Seed Exce
 REPLACE INTO Excellent_TeacherDetails (id, TeacherName, Status) VALUES (9341, 'Seed Teacher A', 1), (9342, 'Seed Teacher B', 1), (9343, 'Seed Teacher Off', 0);
 REPLACE INTO Excellent_Tutorial (id, TutorialName, Status) VALUES (9341, 'Seed Tutorial A', 1), (9342, 'Seed Tutorial B', 1), (9343, 'Seed Tutorial Off', 0);
 REPLACE INTO Client_Testimonial (id, ClientID, TestimonialName, Status) VALUES (9351, 9350, 'Seed Testimonial', 1), (9352, 9351, 'Other Client Testimonial', 1);
+REPLACE INTO Calverix_Registration (id, User_PhoneNo, UserPassword, RegisteredFor, Status) VALUES
+  (9401, 'seed-teacher', 'tp', 2, 1), (9402, 'seed-bare', 'bp', 2, 1), (9403, 'seed-off', 'op', 2, 0);
+REPLACE INTO Calverix_UserDetails (id, UserID, Full_Name, EmailID, MobileNo, IsCompleted, IsAptitudeCompleted) VALUES
+  (9401, 9401, 'Seed Teacher', 'seed.teacher@example.com', '9401', 1, 1);
+REPLACE INTO Calverix_AptitudeQuestions (id, AptitudeQuestion, Aptitude_Op_1, Status) VALUES
+  (9401, 'Seed question 1', '4', 1), (9402, 'Seed question 2', '5', 1), (9403, 'Seed question off', '6', 0);
+REPLACE INTO Calverix_AptitudeAnswers (id, UserID, QuestionID, Answer) VALUES (9401, 9401, 9401, 'Seed answer');
+REPLACE INTO Calverix_Courses (id, CourseName, Status) VALUES (9411, 'Seed Calverix A', 1), (9412, 'Seed Calverix B', 1), (9413, 'Seed Calverix Off', 0);
+REPLACE INTO Calverix_Blogs (id, Blog_Subject, Status) VALUES (9411, 'Seed Blog A', 1), (9412, 'Seed Blog B', 1), (9413, 'Seed Blog Off', 0);

@@ -377,6 +377,47 @@ CREATE TABLE IF NOT EXISTS Calverix_TeacherSchedule (
   IsPaymentReceived_By_Teacher TINYINT(1) NOT NULL DEFAULT 0
 );
 
+CREATE TABLE IF NOT EXISTS Client_Enquiries (
+  id INT AUTO_INCREMENT PRIMARY KEY,
+  ClientID INT NOT NULL DEFAULT 0,
+  Enquired_On DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  FullName VARCHAR(200),
+  EmailID VARCHAR(200),
+  Contact VARCHAR(50),
+  LookingFor VARCHAR(500)
+);
+
+CREATE TABLE IF NOT EXISTS Eagle_Packages (
+  id INT AUTO_INCREMENT PRIMARY KEY,
+  Created_Datetime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  PackageName VARCHAR(200),
+  PackagePrice DECIMAL(12,2) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE IF NOT EXISTS Eagle_PackageFeatures (
+  id INT AUTO_INCREMENT PRIMARY KEY,
+  PackageID INT NOT NULL,
+  ItemType VARCHAR(200),
+  FeatureName VARCHAR(500)
+);
+
+CREATE TABLE IF NOT EXISTS Eagle_Registration (
+  id INT AUTO_INCREMENT PRIMARY KEY,
+  CreatedDateTime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  UpdatedDateTime DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  FullName VARCHAR(200),
+  Gender VARCHAR(20),
+  DOB VARCHAR(50),
+  Email VARCHAR(200),
+  Mobile VARCHAR(50),
+  PAN VARCHAR(20),
+  Address_Proof VARCHAR(500),
+  Nominee_Name VARCHAR(200),
+  Nominee_Age INT NOT NULL DEFAULT 0,
+  Nominee_Relation VARCHAR(100),
+  RefCode VARCHAR(100)
+);
+
 DELIMITER //
 
 CREATE OR REPLACE PROCEDURE Sp_Client_CoreLogin_WB_Operations(
@@ -731,6 +772,78 @@ BEGIN
   ELSEIF Command = 'SelectAllBatches' THEN
     SELECT t.*, d.Full_Name, d.EmailID, d.MobileNo
       FROM Calverix_TeacherSchedule t LEFT JOIN Calverix_UserDetails d ON d.UserID = t.UserID;
+  END IF;
+END //
+
+CREATE OR REPLACE PROCEDURE Sp_ManageClientEnquiries(
+  IN Command VARCHAR(50), IN Name VARCHAR(200), IN Email VARCHAR(200), IN Contact VARCHAR(50),
+  IN LookingFor VARCHAR(500), IN ClientID INT)
+BEGIN
+  IF Command = 'AddEnquiries' THEN
+    INSERT INTO Client_Enquiries (ClientID, FullName, EmailID, Contact, LookingFor)
+    VALUES (ClientID, Name, Email, Contact, LookingFor);
+  ELSEIF Command = 'GetEnquiries' THEN
+    SELECT e.* FROM Client_Enquiries e WHERE e.ClientID = ClientID;
+  END IF;
+END //
+
+CREATE OR REPLACE PROCEDURE Sp_Manage_Lanledor_Activities(
+  IN Command VARCHAR(50), IN id INT, IN PackageName VARCHAR(200), IN PackagePrice DECIMAL(12,2),
+  IN PackageFeatures LONGTEXT)
+BEGIN
+  DECLARE package INT DEFAULT id;
+  IF Command = 'AddUpdatePackage' AND (id = 0 OR EXISTS (SELECT 1 FROM Eagle_Packages p WHERE p.id = id)) THEN
+    IF id = 0 THEN
+      INSERT INTO Eagle_Packages (PackageName, PackagePrice) VALUES (PackageName, PackagePrice);
+      SET package = LAST_INSERT_ID();
+    END IF;
+    DELETE f FROM Eagle_PackageFeatures f WHERE f.PackageID = package;
+    INSERT INTO Eagle_PackageFeatures (PackageID, ItemType, FeatureName)
+      SELECT package, j.ItemType, j.FeatureName
+        FROM JSON_TABLE(PackageFeatures, '$[*]' COLUMNS (
+          ItemType VARCHAR(200) PATH '$.ItemType', FeatureName VARCHAR(500) PATH '$.FeatureName')) j;
+    UPDATE Eagle_Packages p SET p.PackageName = PackageName, p.PackagePrice = PackagePrice WHERE p.id = package;
+  ELSEIF Command = 'GetPackages' THEN
+    SELECT p.* FROM Eagle_Packages p;
+  ELSEIF Command = 'GetPackageByID' THEN
+    SELECT f.ItemType, f.FeatureName FROM Eagle_PackageFeatures f WHERE f.PackageID = id ORDER BY f.id;
+  ELSEIF Command = 'DeletePackage' THEN
+    DELETE f FROM Eagle_PackageFeatures f WHERE f.PackageID = id;
+    DELETE p FROM Eagle_Packages p WHERE p.id = id;
+  END IF;
+END //
+
+CREATE OR REPLACE PROCEDURE Sp_Manage_Eagle_CMS(
+  IN Command VARCHAR(50), IN Count INT, IN ClientID INT, IN LinkAreaName VARCHAR(200),
+  IN LinkArticleName VARCHAR(500), IN SeoType VARCHAR(200), IN id INT, IN FullName VARCHAR(200),
+  IN Gender VARCHAR(20), IN DOB VARCHAR(50), IN Email VARCHAR(200), IN Mobile VARCHAR(50),
+  IN PAN VARCHAR(20), IN Address_Proof VARCHAR(500), IN Nominee_Name VARCHAR(200), IN Nominee_Age INT,
+  IN Nominee_Relation VARCHAR(100), IN RefCode VARCHAR(100))
+BEGIN
+  IF Command = 'GetWebBlog' THEN
+    SELECT b.* FROM Eagles_Blog b WHERE b.ClientID = ClientID
+     ORDER BY b.Created_Datetime DESC, b.id DESC LIMIT Count;
+  ELSEIF Command = 'GetBlogByLink' THEN
+    SELECT b.*, k.Page_title AS page_title, k.Meta_description AS meta_description, k.Meta_keywords AS meta_keywords
+      FROM Eagles_Blog b
+      LEFT JOIN Seo_Keywords k ON k.Seo_id = b.id AND k.Seo_subject = SeoType
+       AND k.AreaName = LinkAreaName AND k.Client_Id = ClientID
+     WHERE b.BlogSeoLink = LinkArticleName;
+  ELSEIF Command = 'Insert' THEN
+    INSERT INTO Eagle_Registration (FullName, Gender, DOB, Email, Mobile, PAN, Address_Proof,
+      Nominee_Name, Nominee_Age, Nominee_Relation, RefCode)
+    VALUES (FullName, Gender, DOB, Email, Mobile, PAN, Address_Proof,
+      Nominee_Name, Nominee_Age, Nominee_Relation, RefCode);
+  ELSEIF Command = 'Update' THEN
+    UPDATE Eagle_Registration r SET r.FullName = FullName, r.Gender = Gender, r.DOB = DOB,
+      r.Email = Email, r.Mobile = Mobile, r.PAN = PAN, r.Address_Proof = Address_Proof,
+      r.Nominee_Name = Nominee_Name, r.Nominee_Age = Nominee_Age, r.Nominee_Relation = Nominee_Relation,
+      r.RefCode = RefCode, r.UpdatedDateTime = NOW()
+     WHERE r.id = id;
+  ELSEIF Command = 'Delete' THEN
+    DELETE r FROM Eagle_Registration r WHERE r.id = id;
+  ELSEIF Command = 'GetRegDetails' THEN
+    SELECT r.* FROM Eagle_Registration r;
   END IF;
 END //
 

@@ -7,6 +7,8 @@ REPLACE INTO Client_Login (id, Full_Name, Email, UserName, Password, ClientId, S
 REPLACE INTO Client_MenuTabs (id, ClientId, Menu_Name) VALUES
   (9103, 7, 'Gallery'), (9101, 7, 'Home'), (9102, 8, 'Other client');
 REPLACE INTO Client_Info (id, InstituteName) VALUES (9001, 'Seed Institute');
+REPLACE INTO Client_Community_Users (id, Full_Name, Email, UserName, Password, Login_For) VALUES
+  (9001, 'Seed Member', 'seed.member@example.com', 'seedmember', 'seed-pw', 32);
 REPLACE INTO Gallery_Categories (id, client_id, category_name, ParentCategryID) VALUES (9201, 9200, 'Seed Folder', 0);
 REPLACE INTO Client_ImageGallery (id, Uploaded_By, ClientID, ImageName, ImagePath, GalleryID) VALUES
   (9201, 9200, 9200, 'seed-in-folder.png', 'Uploads/Gallery/9200', 9201),
@@ -38,3 +40,8 @@ REPLACE INTO Calverix_AptitudeQuestions (id, AptitudeQuestion, Aptitude_Op_1, St
 REPLACE INTO Calverix_AptitudeAnswers (id, UserID, QuestionID, Answer) VALUES (9401, 9401, 9401, 'Seed answer');
 REPLACE INTO Calverix_Courses (id, CourseName, Status) VALUES (9411, 'Seed Calverix A', 1), (9412, 'Seed Calverix B', 1), (9413, 'Seed Calverix Off', 0);
 REPLACE INTO Calverix_Blogs (id, Blog_Subject, Status) VALUES (9411, 'Seed Blog A', 1), (9412, 'Seed Blog B', 1), (9413, 'Seed Blog Off', 0);
+REPLACE INTO Eagles_Blog (id, ClientID, Blog_Subject, BlogSeoLink, Created_Datetime) VALUES
+  (9501, 9500, 'Seed Eagle Old', 'seed-eagle-old', '2026-01-01'), (9502, 9500, 'Seed Eagle Mid', 'seed-eagle-mid', '2026-06-01'),
+  (9503, 9500, 'Seed Eagle New', 'seed-eagle-new', '2026-12-01'), (9504, 9501, 'Seed Eagle Other', 'seed-eagle-other', '2026-12-05');
+REPLACE INTO Seo_Keywords (id, Client_Id, Seo_id, Seo_subject, AreaName, Page_title, Meta_description, Meta_keywords) VALUES
+  (9501, 9500, 9502, 'blog', 'eagle', 'Seed Eagle Title', 'Seed Eagle description', 'eagle,seed');

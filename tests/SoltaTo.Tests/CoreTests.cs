@@ -83,7 +83,9 @@ namespace SoltaTo.Tests
             var users = (JArray)Site.GetJson("GetClientUsers", "Login_For=31");
             Assert.Contains(users, u => (string)u["Email"] == email);
             Assert.All(users, u => Assert.Equal(31, (int)u["Login_For"]));
-            Assert.True(((JArray)Site.GetJson("GetClientUsers", "Login_For=0")).Count > users.Count);
+            var everyone = (JArray)Site.GetJson("GetClientUsers", "Login_For=0");
+            Assert.Contains(everyone, u => (string)u["Email"] == email);
+            Assert.Contains(everyone, u => (string)u["Email"] == "seed.member@example.com");
             Assert.Contains((JArray)Site.GetJson("GetClients"), c => (string)c["InstituteName"] == "Seed Institute");
         }
 

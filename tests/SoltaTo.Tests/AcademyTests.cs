@@ -8,7 +8,6 @@ namespace SoltaTo.Tests
     [Collection("Site")]
     public class AcademyTests
     {
-        private const string Done = "Records Updated Successfully";
         private readonly Site _site;
 
         public AcademyTests(Site site)
@@ -18,7 +17,7 @@ namespace SoltaTo.Tests
 
         private static JObject Register(object registration, object details)
         {
-            Assert.Equal(Done, (string)Site.Post("AddLantaTra", new { Obj = registration, DetailsObj = details }));
+            Assert.Equal(Site.Done, (string)Site.Post("AddLantaTra", new { Obj = registration, DetailsObj = details }));
             return (JObject)((JArray)Site.GetJson("GetLantaTra")).Last;
         }
 
@@ -53,7 +52,7 @@ namespace SoltaTo.Tests
             Assert.Equal(JValue.CreateNull(), Site.GetJson("LantaTraLogin", login));
 
             var update = new { id = (int)added["id"], Reg_Type = 2, Name = "Active", Email = $"p{tag}@example.com", UserName = "u" + tag, Password = "pw", IsActive = true };
-            Assert.Equal(Done, (string)Site.Post("UpdateLantaTra", new { Obj = update }));
+            Assert.Equal(Site.Done, (string)Site.Post("UpdateLantaTra", new { Obj = update }));
             var user = Site.GetJson("LantaTraLogin", login);
             Assert.Equal((int)added["id"], (int)user["id"]);
             Assert.Equal("Active", (string)user["Name"]);
@@ -74,7 +73,7 @@ namespace SoltaTo.Tests
             var row = ((JArray)Site.GetJson("GetStudentsForAttendance")).Single(s => (int)s["StudentID"] == student);
             Assert.Equal(0, (int)row["DayCount"]);
 
-            Assert.Equal(Done, (string)Site.Post("AddStudentsAttendance", new { Obj = new { StudentID = student } }));
+            Assert.Equal(Site.Done, (string)Site.Post("AddStudentsAttendance", new { Obj = new { StudentID = student } }));
             Assert.Equal("Error Occured, Parameters are not Valid or Data are Already Exists", (string)Site.Post("AddStudentsAttendance", new { Obj = new { StudentID = student } }));
 
             row = ((JArray)Site.GetJson("GetStudentsForAttendance")).Single(s => (int)s["StudentID"] == student);
@@ -88,7 +87,7 @@ namespace SoltaTo.Tests
         public void Reviews_AddAndListForOneStudent()
         {
             int student = Site.NewNumber();
-            Assert.Equal(Done, (string)Site.Post("AddStudentsReview", new { Obj = new { StudentID = student, Rating = 4, Review = "Good" } }));
+            Assert.Equal(Site.Done, (string)Site.Post("AddStudentsReview", new { Obj = new { StudentID = student, Rating = 4, Review = "Good" } }));
             var review = ((JArray)Site.GetJson("GetReviewByStudentID", $"Id={student}")).Single();
             Assert.Equal(4, (int)review["Rating"]);
             Assert.Equal("Good", (string)review["Review"]);
@@ -100,7 +99,7 @@ namespace SoltaTo.Tests
         {
             string email = Guid.NewGuid().ToString("N") + "@example.com";
             var enquiry = new { FullName = "Asker", EmailID = email, Contact = "1", Age = 12, LookingFor = "Math" };
-            Assert.Equal(Done, (string)Site.Post("AddEnquiries", new { Obj = enquiry }));
+            Assert.Equal(Site.Done, (string)Site.Post("AddEnquiries", new { Obj = enquiry }));
             var stored = ((JArray)Site.GetJson("GetStudentsEnquiries")).Single(e => (string)e["EmailID"] == email);
             Assert.Equal("Asker", (string)stored["FullName"]);
             Assert.Equal(12, (int)stored["Age"]);

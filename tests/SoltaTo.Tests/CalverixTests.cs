@@ -8,7 +8,6 @@ namespace SoltaTo.Tests
     [Collection("Site")]
     public class CalverixTests
     {
-        private const string Done = "Records Updated Successfully";
 
         private static JToken Register(string phone, int registeredFor)
         {
@@ -68,15 +67,15 @@ namespace SoltaTo.Tests
             string Command(object faq, string command) => Site.PostText("Calverix_InsertUpdateDeleteFAQ", new { Obj = faq, CommandName = command });
             JToken Find(string query, string question) => Site.GetJson("Calverix_FAQ", query)["message"].SingleOrDefault(f => (string)f["FAQ_Question"] == question);
 
-            Assert.Equal(Done, Command(new { FAQ_Type = 1, FAQ_Question = "on " + tag, FAQ_Answer = "a", Status = true }, "Insert"));
-            Assert.Equal(Done, Command(new { FAQ_Type = 1, FAQ_Question = "off " + tag, FAQ_Answer = "a", Status = false }, "Insert"));
+            Assert.Equal(Site.Done, Command(new { FAQ_Type = 1, FAQ_Question = "on " + tag, FAQ_Answer = "a", Status = true }, "Insert"));
+            Assert.Equal(Site.Done, Command(new { FAQ_Type = 1, FAQ_Question = "off " + tag, FAQ_Answer = "a", Status = false }, "Insert"));
             Assert.NotNull(Find("", "off " + tag));
             Assert.Null(Find("IsWebRequest=1", "off " + tag));
             int id = (int)Find("IsWebRequest=1", "on " + tag)["id"];
 
-            Assert.Equal(Done, Command(new { id, FAQ_Type = 2, FAQ_Question = "changed " + tag, FAQ_Answer = "b", Status = true }, "Update"));
+            Assert.Equal(Site.Done, Command(new { id, FAQ_Type = 2, FAQ_Question = "changed " + tag, FAQ_Answer = "b", Status = true }, "Update"));
             Assert.Equal("b", (string)Find("", "changed " + tag)["FAQ_Answer"]);
-            Assert.Equal(Done, Command(new { id }, "Delete"));
+            Assert.Equal(Site.Done, Command(new { id }, "Delete"));
             Assert.Null(Find("", "changed " + tag));
         }
 
@@ -86,15 +85,7 @@ namespace SoltaTo.Tests
         [InlineData("GetCalverixAptitude", 9401, false)]
         public void Content_AllActiveTakeAndDetails(string method, int first, bool takes)
         {
-            int[] Ids(string query) => Site.GetJson(method, query)["message"].Select(c => (int)c["id"]).Where(id => id >= first && id <= first + 2).ToArray();
-            Assert.Equal(new[] { first, first + 1, first + 2 }, Ids(""));
-            Assert.Equal(new[] { first, first + 1 }, Ids("IsWebRequest=1"));
-            if (takes)
-            {
-                Assert.Single(Site.GetJson(method, "IsWebRequest=1&take=1")["message"]);
-            }
-            Assert.Equal(new[] { first + 1 }, Ids($"DetailsID={first + 1}"));
-            Assert.Empty(Ids($"DetailsID={first + 2}"));
+            Site.AssertListBranches(method, first, takes);
         }
 
         [Fact]
@@ -121,9 +112,9 @@ namespace SoltaTo.Tests
             var user = Site.GetJson("Calverix_GetUsersList_Admin")["message"].Single(u => (string)u["User_PhoneNo"] == phone);
             Assert.False((bool)user["Status"]);
 
-            Assert.Equal(Done, (string)Site.Post("Calverix_UpdateUser_Admin", new { Obj = new { id = (int)user["id"], Status = true } })["message"]);
+            Assert.Equal(Site.Done, (string)Site.Post("Calverix_UpdateUser_Admin", new { Obj = new { id = (int)user["id"], Status = true } })["message"]);
             Assert.Equal((int)user["id"], (int)Authenticate(phone, "pw")["Result"]["id"]);
-            Assert.Equal(Done, (string)Site.Post("Calverix_DeleteUser_Admin", new { Obj = new { id = (int)user["id"] } })["message"]);
+            Assert.Equal(Site.Done, (string)Site.Post("Calverix_DeleteUser_Admin", new { Obj = new { id = (int)user["id"] } })["message"]);
             Assert.Equal(0, (int)Site.GetJson("Calverix_VerifyUser", "UserPhoneNo=" + phone)["message"]);
         }
 
@@ -135,25 +126,25 @@ namespace SoltaTo.Tests
                 (string)Site.Post("Calverix_InsertUpdateDelete_TeacherSchedule", new { Obj = batch, Command = command, UpdateType = updateType })["message"];
             JToken Batch() => Site.GetJson("Get_CalverixTeacherSchedule", "UserID=9401")["message"].SingleOrDefault(b => ((string)b["Batch_Student_Name"]).EndsWith(student));
 
-            Assert.Equal(Done, Command(new { UserID = 9401, Batch_Schedule_Date = "2026-12-20", Batch_Timings = "10-11", Batch_Student_Name = student, Batch_Place_Address = "Home" }, "Insert"));
+            Assert.Equal(Site.Done, Command(new { UserID = 9401, Batch_Schedule_Date = "2026-12-20", Batch_Timings = "10-11", Batch_Student_Name = student, Batch_Place_Address = "Home" }, "Insert"));
             var batch = Batch();
             Assert.Equal("Seed Teacher", (string)batch["Full_Name"]);
             Assert.Equal("seed.teacher@example.com", (string)batch["EmailID"]);
             int id = (int)batch["id"];
 
-            Assert.Equal(Done, Command(new { id, Batch_Schedule_Date = "2026-12-21", Batch_Timings = "11-12", Batch_Student_Name = "New " + student, Batch_Place_Address = "School", IsBatchAttained = true }, "Update"));
+            Assert.Equal(Site.Done, Command(new { id, Batch_Schedule_Date = "2026-12-21", Batch_Timings = "11-12", Batch_Student_Name = "New " + student, Batch_Place_Address = "School", IsBatchAttained = true }, "Update"));
             batch = Batch();
             Assert.Equal("11-12", (string)batch["Batch_Timings"]);
             Assert.False((bool)batch["IsBatchAttained"]);
 
-            Assert.Equal(Done, Command(new { id, Batch_Timings = "ignored", IsBatchAttained = true, IsPaymentCleared = true }, "Update", 1));
+            Assert.Equal(Site.Done, Command(new { id, Batch_Timings = "ignored", IsBatchAttained = true, IsPaymentCleared = true }, "Update", 1));
             batch = Batch();
             Assert.Equal("11-12", (string)batch["Batch_Timings"]);
             Assert.True((bool)batch["IsBatchAttained"]);
             Assert.True((bool)batch["IsPaymentCleared"]);
             Assert.False((bool)batch["IsPaymentReceived_By_Teacher"]);
 
-            Assert.Equal(Done, Command(new { id }, "Delete"));
+            Assert.Equal(Site.Done, Command(new { id }, "Delete"));
             Assert.Null(Batch());
         }
     }

@@ -82,12 +82,7 @@ namespace SoltaTo.Tests
         [InlineData("GetExcellentTutorials", 9341)]
         public void Courses_AllActiveTakeAndDetails(string method, int first)
         {
-            int[] Ids(string query) => Site.GetJson(method, query)["message"].Select(c => (int)c["id"]).Where(id => id >= first && id <= first + 2).ToArray();
-            Assert.Equal(new[] { first, first + 1, first + 2 }, Ids(""));
-            Assert.Equal(new[] { first, first + 1 }, Ids("IsWebRequest=1"));
-            Assert.Single(Site.GetJson(method, "IsWebRequest=1&take=1")["message"]);
-            Assert.Equal(new[] { first + 1 }, Ids($"DetailsID={first + 1}"));
-            Assert.Empty(Ids($"DetailsID={first + 2}"));
+            Site.AssertListBranches(method, first, true);
         }
 
         [Fact]

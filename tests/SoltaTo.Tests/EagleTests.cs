@@ -8,8 +8,6 @@ namespace SoltaTo.Tests
     [Collection("Site")]
     public class EagleTests
     {
-        private const string Done = "Records Updated Successfully";
-        private const string NotDone = "Error Occured, Parameters are not Valid or Data are Already Exists";
         private readonly Site _site;
 
         public EagleTests(Site site)
@@ -22,7 +20,7 @@ namespace SoltaTo.Tests
         {
             int client = Site.NewNumber();
             var enquiry = new { ClientID = client, FullName = "Asker", EmailID = "asker@example.com", Contact = "1", LookingFor = "Website" };
-            Assert.Equal(Done, (string)Site.Post("AddClientEnquiries", new { Obj = enquiry })["message"]);
+            Assert.Equal(Site.Done, (string)Site.Post("AddClientEnquiries", new { Obj = enquiry })["message"]);
             var stored = ((JArray)Site.GetJson("GetClientEnquiries", $"ClientID={client}")).Single();
             Assert.Equal("Website", (string)stored["LookingFor"]);
             Assert.Equal("asker@example.com", (string)stored["EmailID"]);
@@ -54,20 +52,20 @@ namespace SoltaTo.Tests
             });
             JToken Find() => ((JArray)Site.GetJson("GetEaglePackages")).SingleOrDefault(p => ((string)p["PackageName"]).EndsWith(name));
 
-            Assert.Equal(Done, Save(0, name, "5 pages", "Basic SEO"));
+            Assert.Equal(Site.Done, Save(0, name, "5 pages", "Basic SEO"));
             int id = (int)Find()["id"];
             Assert.Equal(999.5m, (decimal)Find()["PackagePrice"]);
             Assert.Equal(new[] { "5 pages", "Basic SEO" }, ((JArray)Site.GetJson("GetEaglePackagesByID", $"PackageID={id}")).Select(f => (string)f["FeatureName"]));
 
-            Assert.Equal(Done, Save(id, "Gold " + name, "10 pages"));
+            Assert.Equal(Site.Done, Save(id, "Gold " + name, "10 pages"));
             var package = ((JArray)Site.GetJson("GetNtEaglePacakgeForWebView")).Single(p => (int)p["id"] == id);
             Assert.Equal("Gold " + name, (string)package["PackageName"]);
             Assert.Equal("10 pages", (string)package["Features"].Single()["FeatureName"]);
-            Assert.Equal(NotDone, Save(int.MaxValue, name, "x"));
+            Assert.Equal(Site.NotDone, Save(int.MaxValue, name, "x"));
 
-            Assert.Equal(Done, Site.PostText("DeleteEaglePackage", new { Obj = new { id } }));
+            Assert.Equal(Site.Done, Site.PostText("DeleteEaglePackage", new { Obj = new { id } }));
             Assert.Null(Find());
-            Assert.Equal(NotDone, Site.PostText("DeleteEaglePackage", new { Obj = new { id } }));
+            Assert.Equal(Site.NotDone, Site.PostText("DeleteEaglePackage", new { Obj = new { id } }));
         }
 
         [Fact]
@@ -90,13 +88,13 @@ namespace SoltaTo.Tests
             string Command(object registration, string command) => Site.PostText("AddUpdateDeleteEagleRegistration", new { Obj = registration, CommandName = command });
             JToken Find() => Site.GetJson("GetEagleRegDetails")["message"].SingleOrDefault(r => (string)r["Email"] == email);
 
-            Assert.Equal(Done, Command(new { FullName = "Reg One", Gender = "F", DOB = "1990-01-01", Email = email, PAN = "ABCDE1234F", Nominee_Name = "N", Nominee_Age = 30 }, "Insert"));
+            Assert.Equal(Site.Done, Command(new { FullName = "Reg One", Gender = "F", DOB = "1990-01-01", Email = email, PAN = "ABCDE1234F", Nominee_Name = "N", Nominee_Age = 30 }, "Insert"));
             int id = (int)Find()["id"];
             Assert.Equal("ABCDE1234F", (string)Find()["PAN"]);
-            Assert.Equal(Done, Command(new { id, FullName = "Reg Two", Gender = "F", DOB = "1990-01-02", Email = email, Nominee_Age = 31 }, "Update"));
+            Assert.Equal(Site.Done, Command(new { id, FullName = "Reg Two", Gender = "F", DOB = "1990-01-02", Email = email, Nominee_Age = 31 }, "Update"));
             Assert.Equal("Reg Two", (string)Find()["FullName"]);
             Assert.Equal(31, (int)Find()["Nominee_Age"]);
-            Assert.Equal(Done, Command(new { id }, "Delete"));
+            Assert.Equal(Site.Done, Command(new { id }, "Delete"));
             Assert.Null(Find());
         }
     }

@@ -9,8 +9,6 @@ namespace SoltaTo.Tests
     [Collection("Site")]
     public class ScheduleGalleryTests
     {
-        private const string Done = "Records Updated Successfully";
-        private const string NotDone = "Error Occured, Parameters are not Valid or Data are Already Exists";
 
         [Fact]
         public void Schedule_AddsListsActiveOnesUpdatesAndDeletes()
@@ -19,7 +17,7 @@ namespace SoltaTo.Tests
             foreach (string subject in new[] { "Math", "Physics" })
             {
                 var schedule = new { Scheduler_For = target, Schedule_Date = "2026-12-20", Training_Time_From = "10:00", Training_Time_To = "11:00", Training_Subject = subject, Training_Description = "d" };
-                Assert.Equal(Done, Site.PostText("AddSchedule", new { Obj = schedule }));
+                Assert.Equal(Site.Done, Site.PostText("AddSchedule", new { Obj = schedule }));
             }
             var all = (JArray)Site.GetJson("GetSchedule", $"Status=0&Scheduler_For={target}");
             Assert.Equal(new[] { "Math", "Physics" }, all.Select(s => (string)s["Training_Subject"]));
@@ -27,12 +25,12 @@ namespace SoltaTo.Tests
             int math = (int)all[0]["id"], physics = (int)all[1]["id"];
 
             var update = new { id = math, Schedule_Date = "2026-12-22", Training_Time_From = "9:00", Training_Time_To = "9:30", Training_Subject = "Math II", Training_Description = "d", IsActive = false };
-            Assert.Equal(Done, Site.PostText("UpdateSchedule", new { Obj = update }));
+            Assert.Equal(Site.Done, Site.PostText("UpdateSchedule", new { Obj = update }));
             var active = (JArray)Site.GetJson("GetSchedule", $"Status=1&Scheduler_For={target}");
             Assert.Equal(new[] { physics }, active.Select(s => (int)s["id"]));
 
-            Assert.Equal(Done, Site.PostText("DeleteSchedule", new { Obj = new { id = physics } }));
-            Assert.Equal(NotDone, Site.PostText("DeleteSchedule", new { Obj = new { id = physics } }));
+            Assert.Equal(Site.Done, Site.PostText("DeleteSchedule", new { Obj = new { id = physics } }));
+            Assert.Equal(Site.NotDone, Site.PostText("DeleteSchedule", new { Obj = new { id = physics } }));
             var left = (JArray)Site.GetJson("GetSchedule", $"Status=0&Scheduler_For={target}");
             Assert.Equal("Math II", (string)left.Single()["Training_Subject"]);
         }
@@ -41,17 +39,17 @@ namespace SoltaTo.Tests
         public void Career_AddsActiveListsUpdatesAndDeletes()
         {
             string subject = "Career " + Guid.NewGuid();
-            Assert.Equal(Done, (string)Site.Post("AddCareerContent", new { Obj = new { Career_Subject = subject, Description = "d" } }));
+            Assert.Equal(Site.Done, (string)Site.Post("AddCareerContent", new { Obj = new { Career_Subject = subject, Description = "d" } }));
             var added = ((JArray)Site.GetJson("GetCareerContent", "IsActive=true")).Single(c => (string)c["Career_Subject"] == subject);
             Assert.Equal(DateTime.Now.Date, ((DateTime)added["Added_Date"]).Date);
 
             var update = new { id = (int)added["id"], Added_Date = "2026-01-02", Career_Subject = subject, Description = "changed", IsActive = false };
-            Assert.Equal(Done, (string)Site.Post("UpdateCareerContent", new { Obj = update }));
+            Assert.Equal(Site.Done, (string)Site.Post("UpdateCareerContent", new { Obj = update }));
             Assert.DoesNotContain((JArray)Site.GetJson("GetCareerContent", "IsActive=true"), c => (string)c["Career_Subject"] == subject);
             var inactive = ((JArray)Site.GetJson("GetCareerContent", "IsActive=false")).Single(c => (string)c["Career_Subject"] == subject);
             Assert.Equal("changed", (string)inactive["Description"]);
 
-            Assert.Equal(Done, (string)Site.Post("DeleteCareerContent", new { Obj = new { id = (int)added["id"] } }));
+            Assert.Equal(Site.Done, (string)Site.Post("DeleteCareerContent", new { Obj = new { id = (int)added["id"] } }));
             Assert.DoesNotContain((JArray)Site.GetJson("GetCareerContent", "IsActive=false"), c => (string)c["Career_Subject"] == subject);
         }
 
@@ -79,9 +77,9 @@ namespace SoltaTo.Tests
             var picture = ((JArray)Site.GetJson("GetGalleryPictures", $"ClientID={client}")).Single();
             Assert.True(File.Exists(Path.Combine(Site.RepoRoot, "src", "Uploads", "Gallery", client.ToString(), (string)picture["ImageName"])));
 
-            Assert.Equal(Done, (string)Site.Post("UpdateGalleryPictures", new { Obj = new { id = (int)picture["id"], IsActive = false } }));
+            Assert.Equal(Site.Done, (string)Site.Post("UpdateGalleryPictures", new { Obj = new { id = (int)picture["id"], IsActive = false } }));
             Assert.False((bool)((JArray)Site.GetJson("GetGalleryPictures", $"ClientID={client}")).Single()["IsActive"]);
-            Assert.Equal(Done, (string)Site.Post("DeleteGalleryPictures", new { Obj = new { id = (int)picture["id"] } }));
+            Assert.Equal(Site.Done, (string)Site.Post("DeleteGalleryPictures", new { Obj = new { id = (int)picture["id"] } }));
             Assert.Empty((JArray)Site.GetJson("GetGalleryPictures", $"ClientID={client}"));
         }
 
@@ -92,17 +90,17 @@ namespace SoltaTo.Tests
             JArray Categories(string query) => (JArray)Site.GetJson("GetGalleryCategories", $"ClientID={client}{query}")["message"];
             string Command(object category, string command) => Site.PostText("InsertUpdateDelete_GalleryCategories", new { Obj = category, CommandName = command });
 
-            Assert.Equal(Done, Command(new { client_id = client, category_name = "Events" }, "Insert"));
+            Assert.Equal(Site.Done, Command(new { client_id = client, category_name = "Events" }, "Insert"));
             int parent = (int)Categories("").Single()["id"];
-            Assert.Equal(Done, Command(new { client_id = client, category_name = "Sports", ParentCategryID = parent }, "Insert"));
-            Assert.Equal(Done, Command(new { client_id = client, category_name = "Music", ParentCategryID = parent }, "Insert"));
+            Assert.Equal(Site.Done, Command(new { client_id = client, category_name = "Sports", ParentCategryID = parent }, "Insert"));
+            Assert.Equal(Site.Done, Command(new { client_id = client, category_name = "Music", ParentCategryID = parent }, "Insert"));
             Assert.Equal(2, (int)Categories("").Single()["FolderCount"]);
 
             var subs = Categories($"&ParentCategoryID={parent}");
             Assert.All(subs, s => Assert.Equal("Events", (string)s["ParentCategoryName"]));
             int music = (int)subs.Single(s => (string)s["category_name"] == "Music")["id"];
-            Assert.Equal(Done, Command(new { id = music, client_id = client, category_name = "Dance", ParentCategryID = parent }, "Update"));
-            Assert.Equal(Done, Command(new { id = (int)subs.Single(s => (string)s["category_name"] == "Sports")["id"] }, "Delete"));
+            Assert.Equal(Site.Done, Command(new { id = music, client_id = client, category_name = "Dance", ParentCategryID = parent }, "Update"));
+            Assert.Equal(Site.Done, Command(new { id = (int)subs.Single(s => (string)s["category_name"] == "Sports")["id"] }, "Delete"));
             Assert.Equal("Dance", (string)Categories($"&ParentCategoryID={parent}").Single()["category_name"]);
             Assert.Equal(1, (int)Categories("").Single()["FolderCount"]);
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net.Http;
 using System.Text;
 using Newtonsoft.Json;
@@ -21,6 +22,9 @@ namespace SoltaTo.Tests
         public const string Service = Root + "/Business_Repositories/BL_Library_WB_Service.asmx/";
         public static readonly HttpClient Http = new HttpClient(new HttpClientHandler { UseCookies = false });
         public static readonly string RepoRoot = FindRoot();
+
+        public const string Done = "Records Updated Successfully";
+        public const string NotDone = "Error Occured, Parameters are not Valid or Data are Already Exists";
 
         /// <summary>The answer of Changed_Password made as the first write after the start.</summary>
         public readonly string FirstWrite;
@@ -105,6 +109,24 @@ namespace SoltaTo.Tests
         public static int NewNumber()
         {
             return Math.Abs(Guid.NewGuid().GetHashCode() % 1000000) + 100000;
+        }
+
+        /// <summary>
+        /// Checks a content list's branches on three seeded rows first, first + 1 (active) and
+        /// first + 2 (inactive): all rows, IsWebRequest=1 (active only, and take where offered) and
+        /// DetailsID (that row while active).
+        /// </summary>
+        public static void AssertListBranches(string method, int first, bool takes)
+        {
+            int[] Ids(string query) => GetJson(method, query)["message"].Select(c => (int)c["id"]).Where(id => id >= first && id <= first + 2).ToArray();
+            Assert.Equal(new[] { first, first + 1, first + 2 }, Ids(""));
+            Assert.Equal(new[] { first, first + 1 }, Ids("IsWebRequest=1"));
+            if (takes)
+            {
+                Assert.Single(GetJson(method, "IsWebRequest=1&take=1")["message"]);
+            }
+            Assert.Equal(new[] { first + 1 }, Ids($"DetailsID={first + 1}"));
+            Assert.Empty(Ids($"DetailsID={first + 2}"));
         }
 
         private static string D(string raw)

@@ -28,7 +28,7 @@ namespace MultipartDataMediaFormatter
 
         public override bool CanReadType(Type type)
         {
-            return true;
+            return type.IsClass && type != typeof(string);
         }
 
         public override bool CanWriteType(Type type)

@@ -546,10 +546,12 @@ BEGIN
       PersonalDetailsJSON, School_CollegeName, School_CollegeTiming, UserName, Password, Student_ID,
       IsSubmitted, IsActive, StudentUsername);
   ELSEIF Command = 'UpdateCommunity' THEN
+    -- No Password keeps the stored one: the service's answers leave it out, so an edit lacks it.
     UPDATE Academy_Registration r SET r.Reg_Type = Reg_Type, r.CourseDetails = CourseDetails,
       r.Name = Name, r.Contact = Contact, r.Email = Email, r.DOB = DOB, r.Address = Address,
       r.PersonalDetailsJSON = PersonalDetailsJSON, r.School_CollegeName = School_CollegeName,
-      r.School_CollegeTiming = School_CollegeTiming, r.UserName = UserName, r.Password = Password,
+      r.School_CollegeTiming = School_CollegeTiming, r.UserName = UserName,
+      r.Password = COALESCE(NULLIF(Password, ''), r.Password),
       r.StudentUsername = StudentUsername, r.IsActive = IsActive, r.Updated_On = NOW()
      WHERE r.id = id;
   ELSEIF Command = 'GetCommnunity' THEN

@@ -141,7 +141,10 @@ namespace SoltaTo
                 if (!string.IsNullOrEmpty(request.Cookies["Uid"].Value) &&
                      !string.IsNullOrEmpty(request.Cookies["U_Username"].Value) &&
                     !string.IsNullOrEmpty(request.Cookies["U_UserType"].Value) &&
-                    !string.IsNullOrEmpty(request.Cookies["U_ClientID"].Value)
+                    !string.IsNullOrEmpty(request.Cookies["U_ClientID"].Value) &&
+                    // The login cookies must name the login that UserLogin kept in this session.
+                    request.Cookies["Uid"].Value == Convert.ToString(System.Web.HttpContext.Current.Session?["Uid"]) &&
+                    request.Cookies["U_ClientID"].Value == Convert.ToString(System.Web.HttpContext.Current.Session?["U_ClientID"])
                 )
                 {
                     return true;
@@ -177,6 +180,7 @@ namespace SoltaTo
                     U_Name.Expires = cookieexpire;
                     U_Username.Expires = cookieexpire;
                     U_UserType.Expires = cookieexpire;
+                    System.Web.HttpContext.Current.Session?.Abandon();
                     return true;
                 }
                 else

@@ -2,6 +2,7 @@ using SoltaTo.Business_Repositories;
 using MultipartDataMediaFormatter;
 using MultipartDataMediaFormatter.Infrastructure;
 using System;
+using System.Linq;
 using System.Web;
 using System.Web.Http;
 using System.Web.Http.Cors;
@@ -40,6 +41,13 @@ namespace SoltaTo
                     );
                 }
             );
+
+            // Web API requests go to a controller handler that has the session, so that SavePhotos
+            // can check the login kept there.
+            foreach (var route in System.Web.Routing.RouteTable.Routes.OfType<System.Web.Routing.Route>())
+            {
+                route.RouteHandler = new SessionRouteHandler();
+            }
 
             // Configure already initializes the configuration, so this call changes nothing if it
             // runs again.

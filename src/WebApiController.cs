@@ -63,6 +63,10 @@ namespace SoltaTo
             string _Response = "";
             try
             {
+                if (!Bl_Obj.CheckLogin())
+                {
+                    return JsonConvert.SerializeObject(new s<string>("Invalid Login"));
+                }
                 int clientID = Convert.ToInt32(HttpContext.Current.Request.Cookies["U_ClientID"].Value);
                 string clientFolder = clientID.ToString();
                 if (clientFolder.Equals("0"))
@@ -70,8 +74,12 @@ namespace SoltaTo
                     clientFolder = "Admin";
                 }
                 HttpPostedFile postedFile = HttpContext.Current.Request.Files[0];
+                if (!Convert.ToString(ConfigurationManager.AppSettings["ImageExtensions"]).Split(',').Contains(Path.GetExtension(postedFile.FileName).ToLower()))
+                {
+                    return JsonConvert.SerializeObject(new s<string>("Invalid File Type"));
+                }
 
-                string uniqueFileName = "C_" + clientFolder + "-" + Guid.NewGuid().ToString().Split('-').FirstOrDefault().Substring(0, 5) + Path.GetExtension(postedFile.FileName);
+                string uniqueFileName = "C_" + clientFolder + "-" + Guid.NewGuid().ToString("N") + Path.GetExtension(postedFile.FileName);
                 string folderPath = Path.Combine(HttpContext.Current.Server.MapPath(Convert.ToString(System.Configuration.ConfigurationManager.AppSettings["ImagePath"])), clientFolder);
                 if (!Directory.Exists(folderPath))
                 {

@@ -23,18 +23,21 @@ namespace SoltaTo.Business_Repositories
     {
         static string connect = System.Configuration.ConfigurationManager.ConnectionStrings["connect"].ConnectionString;
         private SqlCommand cmd;
+        // One connection per thread, so that concurrent requests never share or close each other's.
+        [ThreadStatic]
         private static SqlConnection con = null;
         public AppConnectionConfig()
         {
 
         }
         /// <summary>
-        /// Replaces the static connection with a new one on every call; a call that fails to open
-        /// still returns the closed connection, so callers must check State rather than rely on an
-        /// exception.
+        /// Closes this thread's connection and replaces it with a new one on every call; a call
+        /// that fails to open still returns the closed connection, so callers must check State
+        /// rather than rely on an exception.
         /// </summary>
         public static SqlConnection conOpen()
         {
+            con?.Close();
             con = new SqlConnection(connect);
             try
             {
@@ -61,8 +64,8 @@ namespace SoltaTo.Business_Repositories
 
             try
             {
-                // con is the single static connection; it is still null until conOpen or conClose
-                // has set it once, and is then opened here like a closed one.
+                // con is this thread's connection; it is still null until conOpen or conClose
+                // has set it once on this thread, and is then opened here like a closed one.
                 if (con == null || con.State == System.Data.ConnectionState.Closed)
                 {
                     conOpen();
@@ -95,7 +98,7 @@ namespace SoltaTo.Business_Repositories
             }
             finally
             {
-                // Runs on every return path, including after an exception, so the shared
+                // Runs on every return path, including after an exception, so this thread's
                 // connection is always closed when this method ends.
                 conClose();
             }
@@ -127,8 +130,8 @@ namespace SoltaTo.Business_Repositories
             }
             finally
             {
-                // Closes the shared connection even though no query runs here, so it also affects
-                // any other caller using that connection.
+                // Closes this thread's connection even though no query runs here, so it also ends
+                // the connection of this thread's previous query.
                 conClose();
             }
 
@@ -212,7 +215,7 @@ namespace SoltaTo.Business_Repositories
             smtp.Credentials = new NetworkCredential("invitations@mail.example", "<SMTP_PASSWORD>");
             smtp.EnableSsl = true;
             smtp.Port = 25;
-            smtp.Send(ms);
+            using (ms) using (smtp) smtp.Send(ms);
             return true;
 
         }
@@ -232,7 +235,7 @@ namespace SoltaTo.Business_Repositories
             smtp.Credentials = new NetworkCredential(Sender, Password);
             smtp.EnableSsl = EnableSSl;
             smtp.Port = Port;
-            smtp.Send(ms);
+            using (ms) using (smtp) smtp.Send(ms);
             return true;
         }
         public bool EmailConfigWithAttachment(string Sender, string Receiver, string Subject, string Password, string Smtp, int Port, string Message, bool EnableSSl, string AttachmentKey)
@@ -258,7 +261,7 @@ namespace SoltaTo.Business_Repositories
             smtp.Credentials = new NetworkCredential(Sender, Password);
             smtp.EnableSsl = EnableSSl;
             smtp.Port = Port;
-            smtp.Send(ms);
+            using (ms) using (smtp) smtp.Send(ms);
 
             return true;
         }

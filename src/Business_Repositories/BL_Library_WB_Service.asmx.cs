@@ -31,7 +31,7 @@ namespace SoltaTo.Business_Repositories
 
         BL_Library Bl_Obj = new BL_Library();
 
-        [WebMethod]
+        [WebMethod(EnableSession = true)]
         [System.Web.Script.Services.ScriptMethod(UseHttpGet = true, ResponseFormat = System.Web.Script.Services.ResponseFormat.Json)]
         public string UserLogin(string UserName, string Password)
         {
@@ -50,6 +50,8 @@ namespace SoltaTo.Business_Repositories
             {
                 if (Result != null)
                 {
+                    Session["Uid"] = Result.id.ToString();
+                    Session["U_ClientID"] = Result.ClientId.ToString();
                     var dt1 = new
                     {
                         url = "/home",
@@ -144,7 +146,9 @@ namespace SoltaTo.Business_Repositories
             string Error = "";
 
             JavaScriptSerializer jsbuilder = new JavaScriptSerializer();
-            return jsbuilder.Serialize(Bl_Obj.GetUserList(CommandName, objDic, out Error));
+            List<LoginProfile> Users = Bl_Obj.GetUserList(CommandName, objDic, out Error);
+            Users.ForEach(x => x.Password = null);
+            return jsbuilder.Serialize(Users);
         }
 
         [WebMethod]
@@ -212,13 +216,17 @@ namespace SoltaTo.Business_Repositories
 
         #region Image Gallery
 
-        [WebMethod]
+        [WebMethod(EnableSession = true)]
         [System.Web.Script.Services.ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json)]
-        public void SavePhotos()
+        public string SavePhotos()
             {
             try
             {
-                string ClientID = HttpContext.Current.Request.Cookies["U_ClientID"].Value;
+                if (!Bl_Obj.CheckLogin())
+                {
+                    return "Invalid Login";
+                }
+                string ClientID = Convert.ToInt32(HttpContext.Current.Request.Cookies["U_ClientID"].Value).ToString();
 
                 if (ClientID.Equals("0"))
                 {
@@ -226,8 +234,12 @@ namespace SoltaTo.Business_Repositories
                 }
 
                 var file = HttpContext.Current.Request.Files[0];
+                if (!Convert.ToString(ConfigurationManager.AppSettings["ImageExtensions"]).Split(',').Contains(Path.GetExtension(file.FileName).ToLower()))
+                {
+                    return "Invalid File Type";
+                }
                 string applicationURL = HttpContext.Current.Request.Url.GetLeftPart(UriPartial.Authority).ToString();
-                string parsedFileName = "C_" + ClientID + "-" + Guid.NewGuid().ToString().Split('-').FirstOrDefault().Substring(0, 5) + Path.GetExtension(file.FileName);
+                string parsedFileName = "C_" + ClientID + "-" + Guid.NewGuid().ToString("N") + Path.GetExtension(file.FileName);
 
                 string savepath = Path.Combine(HttpContext.Current.Server.MapPath(Convert.ToString(ConfigurationManager.AppSettings["ImagePath"])), ClientID);
 
@@ -250,13 +262,14 @@ namespace SoltaTo.Business_Repositories
                         Uploaded_By = Convert.ToInt32(ClientID)
                     };
 
-                    Bl_Obj.SavePhotos(objimageGallery);
+                    return Bl_Obj.SavePhotos(objimageGallery);
                 }
             }
             catch (Exception Ex)
             {
-
+                return Ex.Message;
             }
+            return "";
         }
 
 
@@ -319,7 +332,7 @@ namespace SoltaTo.Business_Repositories
         #endregion
 
         #region Logout
-        [WebMethod]
+        [WebMethod(EnableSession = true)]
         [System.Web.Script.Services.ScriptMethod(UseHttpGet = true, ResponseFormat = System.Web.Script.Services.ResponseFormat.Json)]
         public string Logout()
         {
@@ -530,7 +543,12 @@ namespace SoltaTo.Business_Repositories
             string CommandName = "Sp_Client_ObvoVik_WB_Operations";
             objDic.Add("Command", "GetCommnunity");
 
-            return JsonConvert.SerializeObject(Bl_Obj.GetLantaTra(CommandName, objDic, out Error).Where(x => (x.UserName == Username || x.Email == Username) && x.Reg_Type == Reg_Type).Select(x => new LantaTra { UserName = x.UserName, Password = x.Password }).FirstOrDefault());
+            LantaTra Account = Bl_Obj.GetLantaTra(CommandName, objDic, out Error).Where(x => (x.UserName == Username || x.Email == Username) && x.Reg_Type == Reg_Type).FirstOrDefault();
+            if (Account != null && !string.IsNullOrEmpty(Account.Email))
+            {
+                Bl_Obj.EmailConfig(Sender, Account.Email, Subject, Password, SMTP, Port, "Student Account Details <br/> Username:-&nbsp;" + Account.UserName + "&nbsp;Password:-&nbsp;" + Account.Password, EnableSSL, "");
+            }
+            return JsonConvert.SerializeObject(Account == null ? null : new LantaTra { UserName = Account.UserName });
         }
 
         #endregion

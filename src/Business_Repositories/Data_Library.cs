@@ -1000,7 +1000,7 @@ namespace SoltaTo.Business_Repositories
                     parameter = Config.GetData(Param, out errorMsg);
                 }
 
-                result = Convert.ToInt32(AppConnectionConfig.conOpen().Query(SP_Name, parameter, commandType: CommandType.StoredProcedure));
+                result = Convert.ToInt32(AppConnectionConfig.conOpen().ExecuteScalar(SP_Name, parameter, commandType: CommandType.StoredProcedure));
             }
             catch (Exception ex)
             {

@@ -1,10 +1,12 @@
+using Newtonsoft.Json;
 using System;
 using System.Web;
 
 namespace SoltaTo.Models
 {
     /// <summary>
-    /// UserPassword is carried as given; RegisteredFor is a numeric code.
+    /// UserPassword is carried as given and left out of the JSON answers; RegisteredFor is a
+    /// numeric code.
     /// </summary>
     public class CalverixRegistration
     {
@@ -13,6 +15,7 @@ namespace SoltaTo.Models
         public DateTime Updated_Datetime { get; set; }
         public DateTime LastLogin_Datetime { get; set; }
         public string User_PhoneNo { get; set; }
+        [JsonIgnore]
         public string UserPassword { get; set; }
         public int RegisteredFor { get; set; }
         /// <summary>

@@ -1,3 +1,4 @@
+using Newtonsoft.Json;
 using System;
 using System.Web;
 
@@ -26,6 +27,10 @@ namespace SoltaTo.Models
         public string School_CollegeName { get; set; }
         public string School_CollegeTiming { get; set; }
         public string UserName { get; set; }
+        /// <summary>
+        /// Left out of the JSON answers; ForgotPassword mails it to the registration's Email.
+        /// </summary>
+        [JsonIgnore]
         public string Password { get; set; }
         public int Student_ID { get; set; }
         public string StudentUsername { get; set; }

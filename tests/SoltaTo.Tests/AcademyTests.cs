@@ -31,14 +31,14 @@ namespace SoltaTo.Tests
             Assert.Equal("Student " + tag, (string)added["Name"]);
             Assert.True((bool)added["IsActive"]);
             Assert.Equal(7, ((string)added["UserName"]).Length);
-            Assert.Equal(7, ((string)added["Password"]).Length);
+            Assert.Null(added["Password"]);
             Assert.Equal("Father " + tag, (string)JObject.Parse((string)added["PersonalDetailsJSON"])["FatherName"]);
 
             foreach (string to in new[] { $"s{tag}@example.com", $"f{tag}@example.com" })
             {
                 string mail = _site.Mail.To(to).Single();
                 Assert.Contains("Subject: Academy Registration", mail);
-                Assert.Contains($"Username:-&nbsp;{added["UserName"]}&nbsp;Password:-&nbsp;{added["Password"]}", mail);
+                Assert.Matches($"Username:-&nbsp;{added["UserName"]}&nbsp;Password:-&nbsp;\\w{{7}}\\s", mail);
             }
         }
 
@@ -51,7 +51,7 @@ namespace SoltaTo.Tests
             string login = $"Username=u{tag}&Password=pw&UserType=2";
             Assert.Equal(JValue.CreateNull(), Site.GetJson("LantaTraLogin", login));
 
-            var update = new { id = (int)added["id"], Reg_Type = 2, Name = "Active", Email = $"p{tag}@example.com", UserName = "u" + tag, Password = "pw", IsActive = true };
+            var update = new { id = (int)added["id"], Reg_Type = 2, Name = "Active", Email = $"p{tag}@example.com", UserName = "u" + tag, Password = "", IsActive = true };
             Assert.Equal(Site.Done, (string)Site.Post("UpdateLantaTra", new { Obj = update }));
             var user = Site.GetJson("LantaTraLogin", login);
             Assert.Equal((int)added["id"], (int)user["id"]);
@@ -61,7 +61,10 @@ namespace SoltaTo.Tests
             Assert.Equal($"p{tag}@example.com", (string)Site.GetJson("GetBelnezoUserByIdandType", $"UserId={added["id"]}&UserType=2")["Email"]);
             Assert.Equal(JValue.CreateNull(), Site.GetJson("GetBelnezoUserByIdandType", $"UserId={added["id"]}&UserType=3"));
 
-            Assert.Equal("pw", (string)Site.GetJson("ForgotPassword", $"Username=u{tag}&Reg_Type=2")["Password"]);
+            var forgot = Site.GetJson("ForgotPassword", $"Username=u{tag}&Reg_Type=2");
+            Assert.Null(forgot["Password"]);
+            Assert.Equal(2, _site.Mail.To($"p{tag}@example.com").Length);
+            Assert.Contains("Password:-&nbsp;pw", _site.Mail.To($"p{tag}@example.com").Last());
             Assert.Equal("u" + tag, (string)Site.GetJson("ForgotPassword", $"Username=p{tag}@example.com&Reg_Type=2")["UserName"]);
             Assert.Equal(JValue.CreateNull(), Site.GetJson("ForgotPassword", $"Username=nobody{tag}&Reg_Type=2"));
         }
@@ -110,7 +113,7 @@ namespace SoltaTo.Tests
         public void GetLatestAdvertisements_AnswersTheNewestActivePicture()
         {
             int client = Site.NewNumber();
-            Site.Upload(Site.Root + "/api/WebApi/SavePhotos", client);
+            Site.Upload(Site.Root + "/api/WebApi/SavePhotos", Site.Login(client));
             var picture = ((JArray)Site.GetJson("GetGalleryPictures", $"ClientID={client}")).Single();
             Assert.Equal((int)picture["id"], (int)Site.GetJson("GetLatestAdvertisements")["id"]);
 

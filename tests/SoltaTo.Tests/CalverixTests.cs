@@ -111,6 +111,7 @@ namespace SoltaTo.Tests
             Register(phone, 1);
             var user = Site.GetJson("Calverix_GetUsersList_Admin")["message"].Single(u => (string)u["User_PhoneNo"] == phone);
             Assert.False((bool)user["Status"]);
+            Assert.Null(user["UserPassword"]);
 
             Assert.Equal(Site.Done, (string)Site.Post("Calverix_UpdateUser_Admin", new { Obj = new { id = (int)user["id"], Status = true } })["message"]);
             Assert.Equal((int)user["id"], (int)Authenticate(phone, "pw")["Result"]["id"]);

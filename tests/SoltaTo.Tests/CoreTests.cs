@@ -83,6 +83,7 @@ namespace SoltaTo.Tests
             var users = (JArray)Site.GetJson("GetClientUsers", "Login_For=31");
             Assert.Contains(users, u => (string)u["Email"] == email);
             Assert.All(users, u => Assert.Equal(31, (int)u["Login_For"]));
+            Assert.All(users, u => Assert.Null((string)u["Password"]));
             var everyone = (JArray)Site.GetJson("GetClientUsers", "Login_For=0");
             Assert.Contains(everyone, u => (string)u["Email"] == email);
             Assert.Contains(everyone, u => (string)u["Email"] == "seed.member@example.com");

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net.Http;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -33,6 +34,11 @@ namespace SoltaTo.Tests
             Assert.Equal(Site.NotDone, Site.PostText("DeleteSchedule", new { Obj = new { id = physics } }));
             var left = (JArray)Site.GetJson("GetSchedule", $"Status=0&Scheduler_For={target}");
             Assert.Equal("Math II", (string)left.Single()["Training_Subject"]);
+
+            int crowd = Site.NewNumber();
+            var answers = Enumerable.Range(0, 40).AsParallel().WithDegreeOfParallelism(10).Select(i => Site.PostText("AddSchedule", new { Obj = new { Scheduler_For = crowd, Schedule_Date = "2026-12-21", Training_Subject = "S" + i } })).ToList();
+            Assert.All(answers, answer => Assert.Equal(Site.Done, answer));
+            Assert.Equal(40, ((JArray)Site.GetJson("GetSchedule", $"Status=0&Scheduler_For={crowd}")).Count);
         }
 
         [Fact]
@@ -54,17 +60,28 @@ namespace SoltaTo.Tests
         }
 
         [Fact]
-        public void SavePhotos_WebApiStoresTheFileInTheClientsFolder()
+        public void SavePhotos_WebApiStoresThePictureInTheLoggedInClientsFolder()
         {
+            string Answer(string text) => $"\"{{\\\"d\\\":\\\"{text}\\\"}}\"";
+            const string webApi = Site.Root + "/api/WebApi/SavePhotos";
             int client = Site.NewNumber();
-            Assert.Equal("\"{\\\"d\\\":\\\"Records Updated Successfully\\\"}\"", Site.Upload(Site.Root + "/api/WebApi/SavePhotos", client));
+            string login = Site.Login(client);
+            Assert.Equal(Answer(Site.Done), Site.Upload(webApi, login));
             var picture = ((JArray)Site.GetJson("GetGalleryPictures", $"ClientID={client}")).Single();
             string file = Path.Combine(Site.RepoRoot, "src", "Uploads", "Gallery", client.ToString(), (string)picture["ImageName"]);
             Assert.True(File.Exists(file));
             Assert.StartsWith($"C_{client}-", (string)picture["ImageName"]);
             Assert.True((bool)picture["IsActive"]);
 
-            Site.Upload(Site.Root + "/api/WebApi/SavePhotos", 0);
+            Assert.Equal(Answer("Invalid File Type"), Site.Upload(webApi, login, "notes.txt"));
+            Assert.Equal(Answer("Invalid Login"), Site.Upload(webApi, $"U_ClientID={client}"));
+            var logout = new HttpRequestMessage(HttpMethod.Get, Site.Service + "Logout");
+            logout.Headers.Add("Cookie", login + "; U_Name=Uploader");
+            Site.Http.SendAsync(logout).Wait();
+            Assert.Equal(Answer("Invalid Login"), Site.Upload(webApi, login));
+            Assert.Single(Directory.GetFiles(Path.GetDirectoryName(file)));
+
+            Site.Upload(webApi, Site.Login(0));
             var admin = ((JArray)Site.GetJson("GetGalleryPictures", "ClientID=0")).Last();
             Assert.True(File.Exists(Path.Combine(Site.RepoRoot, "src", "Uploads", "Gallery", "Admin", (string)admin["ImageName"])));
         }
@@ -73,7 +90,10 @@ namespace SoltaTo.Tests
         public void GalleryPictures_AsmxUploadThenUpdateAndDelete()
         {
             int client = Site.NewNumber();
-            Site.Upload(Site.Service + "SavePhotos", client);
+            string login = Site.Login(client);
+            Assert.Contains($">{Site.Done}<", Site.Upload(Site.Service + "SavePhotos", login));
+            Assert.Contains(">Invalid File Type<", Site.Upload(Site.Service + "SavePhotos", login, "notes.txt"));
+            Assert.Contains(">Invalid Login<", Site.Upload(Site.Service + "SavePhotos", $"U_ClientID={client}"));
             var picture = ((JArray)Site.GetJson("GetGalleryPictures", $"ClientID={client}")).Single();
             Assert.True(File.Exists(Path.Combine(Site.RepoRoot, "src", "Uploads", "Gallery", client.ToString(), (string)picture["ImageName"])));
 

@@ -95,13 +95,26 @@ namespace SoltaTo.Tests
             return JToken.Parse(PostText(method, body));
         }
 
-        /// <summary>POSTs a small picture as multipart/form-data with cookie U_ClientID.</summary>
-        public static string Upload(string url, int clientId)
+        /// <summary>
+        /// Logs in through UserLogin as a new login of client clientId and answers the cookies the
+        /// front end then sends: the session and the login cookies.
+        /// </summary>
+        public static string Login(int clientId)
+        {
+            int id = NewNumber();
+            Sql($"INSERT INTO Client_Login (id, Full_Name, Email, UserName, Password, ClientId, Status) VALUES ({id}, 'Uploader', 'u{id}@example.com', 'u{id}', 'pw', {clientId}, 1);");
+            var response = Http.GetAsync(Service + $"UserLogin?UserName=u{id}&Password=pw").Result;
+            string session = response.Headers.GetValues("Set-Cookie").Single(c => c.StartsWith("ASP.NET_SessionId=")).Split(';')[0];
+            return $"{session}; Uid={id}; U_Username=u{id}; U_UserType=u{id}; U_ClientID={clientId}";
+        }
+
+        /// <summary>POSTs a small file as multipart/form-data with the given cookies.</summary>
+        public static string Upload(string url, string cookies, string fileName = "picture.png")
         {
             var form = new MultipartFormDataContent();
-            form.Add(new ByteArrayContent(new byte[] { 137, 80, 78, 71 }), "file", "picture.png");
+            form.Add(new ByteArrayContent(new byte[] { 137, 80, 78, 71 }), "file", fileName);
             var request = new HttpRequestMessage(HttpMethod.Post, url) { Content = form };
-            request.Headers.Add("Cookie", "U_ClientID=" + clientId);
+            request.Headers.Add("Cookie", cookies);
             return Http.SendAsync(request).Result.Content.ReadAsStringAsync().Result;
         }
 

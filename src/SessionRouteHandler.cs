@@ -6,8 +6,9 @@ using System.Web.SessionState;
 namespace SoltaTo
 {
     /// <summary>
-    /// Hands Web API requests to a controller handler that has the session, so that SavePhotos
-    /// can check the login that UserLogin kept there.
+    /// Hands Web API requests to a controller handler that reads the session (read-only, so no
+    /// request waits on another's session lock), so that SavePhotos can check the login that
+    /// UserLogin kept there.
     /// </summary>
     public class SessionRouteHandler : IRouteHandler
     {
@@ -16,7 +17,7 @@ namespace SoltaTo
             return new SessionControllerHandler(requestContext.RouteData);
         }
 
-        private class SessionControllerHandler : HttpControllerHandler, IRequiresSessionState
+        private class SessionControllerHandler : HttpControllerHandler, IReadOnlySessionState
         {
             public SessionControllerHandler(RouteData routeData) : base(routeData)
             {

@@ -65,7 +65,7 @@ namespace SoltaTo
             {
                 if (!Bl_Obj.CheckLogin())
                 {
-                    return JsonConvert.SerializeObject(new s<string>("Invalid Login"));
+                    return JsonConvert.SerializeObject(new AsmxResponse<string>("Invalid Login"));
                 }
                 int clientID = Convert.ToInt32(HttpContext.Current.Request.Cookies["U_ClientID"].Value);
                 string clientFolder = clientID.ToString();
@@ -76,7 +76,7 @@ namespace SoltaTo
                 HttpPostedFile postedFile = HttpContext.Current.Request.Files[0];
                 if (!Convert.ToString(ConfigurationManager.AppSettings["ImageExtensions"]).Split(',').Contains(Path.GetExtension(postedFile.FileName).ToLower()))
                 {
-                    return JsonConvert.SerializeObject(new s<string>("Invalid File Type"));
+                    return JsonConvert.SerializeObject(new AsmxResponse<string>("Invalid File Type"));
                 }
 
                 string uniqueFileName = "C_" + clientFolder + "-" + Guid.NewGuid().ToString("N") + Path.GetExtension(postedFile.FileName);
@@ -102,11 +102,11 @@ namespace SoltaTo
                     _Response = Bl_Obj.SavePhotos(_Obj);
                 }
 
-                return JsonConvert.SerializeObject(new s<string>(_Response));
+                return JsonConvert.SerializeObject(new AsmxResponse<string>(_Response));
             }
             catch (Exception ex)
             {
-                return JsonConvert.SerializeObject(new s<string>(ex.Message));
+                return JsonConvert.SerializeObject(new AsmxResponse<string>(ex.Message));
             }
 
         }

@@ -3,9 +3,9 @@ namespace SoltaTo
     /// <summary>
     /// The Web API answer wrapper, shaped like the .asmx answers: {"d": value}.
     /// </summary>
-    public class s<T>
+    public class AsmxResponse<T>
     {
-        public s(T value)
+        public AsmxResponse(T value)
         {
             d = value;
         }

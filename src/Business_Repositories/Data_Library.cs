@@ -21,8 +21,7 @@ namespace SoltaTo.Business_Repositories
             LoginProfile logindetails = new LoginProfile(); 
             try
             {
-                DynamicParameters parameter = new DynamicParameters();
-                parameter = Config.GetData(Param, out ErrorMsg);
+                DynamicParameters parameter = Config.GetData(Param, out ErrorMsg);
                 logindetails = AppConnectionConfig.conOpen().Query<LoginProfile>(SP_Name, parameter, commandType: CommandType.StoredProcedure).FirstOrDefault();
                 
 
@@ -101,8 +100,7 @@ namespace SoltaTo.Business_Repositories
             List<Training_Class_Scheduler> _ProductDetails = new List<Training_Class_Scheduler>();
             try
             {
-                DynamicParameters parameter = new DynamicParameters();
-                parameter = Config.GetData(Param, out ErrorMsg);
+                DynamicParameters parameter = Config.GetData(Param, out ErrorMsg);
                 _ProductDetails = AppConnectionConfig.conOpen().Query<Training_Class_Scheduler>(SP_Name, Param, commandType: CommandType.StoredProcedure).ToList();
             }
             catch (Exception ex)
@@ -116,8 +114,7 @@ namespace SoltaTo.Business_Repositories
             List<LoginProfile> _ProductDetails = new List<LoginProfile>();
             try
             {
-                DynamicParameters parameter = new DynamicParameters();
-                parameter = Config.GetData(Param, out ErrorMsg);
+                DynamicParameters parameter = Config.GetData(Param, out ErrorMsg);
                 _ProductDetails = AppConnectionConfig.conOpen().Query<LoginProfile>(SP_Name, Param, commandType: CommandType.StoredProcedure).ToList();
             }
             catch (Exception ex)
@@ -131,8 +128,7 @@ namespace SoltaTo.Business_Repositories
             List<ClientInfo> _ProductDetails = new List<ClientInfo>();
             try
             {
-                DynamicParameters parameter = new DynamicParameters();
-                parameter = Config.GetData(Param, out ErrorMsg);
+                DynamicParameters parameter = Config.GetData(Param, out ErrorMsg);
                 _ProductDetails = AppConnectionConfig.conOpen().Query<ClientInfo>(SP_Name, Param, commandType: CommandType.StoredProcedure).ToList();
             }
             catch (Exception ex)
@@ -186,8 +182,7 @@ namespace SoltaTo.Business_Repositories
             List<MenuTabs> _ProductDetails = new List<MenuTabs>();
             try
             {
-                DynamicParameters parameter = new DynamicParameters();
-                parameter = Config.GetData(Param, out ErrorMsg);
+                DynamicParameters parameter = Config.GetData(Param, out ErrorMsg);
                 _ProductDetails = AppConnectionConfig.conOpen().Query<MenuTabs>(SP_Name, Param, commandType: CommandType.StoredProcedure).ToList();
             }
             catch (Exception ex)
@@ -221,8 +216,7 @@ namespace SoltaTo.Business_Repositories
             List<ImageGallery> _Pictures = new List<ImageGallery>();
             try
             {
-                DynamicParameters parameter = new DynamicParameters();
-                parameter = Config.GetData(Param, out ErrorMsg);
+                DynamicParameters parameter = Config.GetData(Param, out ErrorMsg);
                 _Pictures = AppConnectionConfig.conOpen().Query<ImageGallery>(SP_Name, Param, commandType: CommandType.StoredProcedure).ToList();
             }
             catch (Exception ex)
@@ -291,8 +285,7 @@ namespace SoltaTo.Business_Repositories
             List<StudentCareer> _Pictures = new List<StudentCareer>();
             try
             {
-                DynamicParameters parameter = new DynamicParameters();
-                parameter = Config.GetData(Param, out ErrorMsg);
+                DynamicParameters parameter = Config.GetData(Param, out ErrorMsg);
                 _Pictures = AppConnectionConfig.conOpen().Query<StudentCareer>(SP_Name, Param, commandType: CommandType.StoredProcedure).ToList();
             }
             catch (Exception ex)
@@ -409,8 +402,7 @@ namespace SoltaTo.Business_Repositories
             List<LantaTra> _EvnoVio = new List<LantaTra>();
             try
             {
-                DynamicParameters parameter = new DynamicParameters();
-                parameter = Config.GetData(Param, out ErrorMsg);
+                DynamicParameters parameter = Config.GetData(Param, out ErrorMsg);
                 _EvnoVio = AppConnectionConfig.conOpen().Query<LantaTra>(SP_Name, Param, commandType: CommandType.StoredProcedure).ToList();
             }
             catch (Exception ex)
@@ -427,8 +419,7 @@ namespace SoltaTo.Business_Repositories
             Param.Add("Command", "GetCommnunity");
             try
             {
-                DynamicParameters parameter = new DynamicParameters();
-                parameter = Config.GetData(Param, out ErrorMsg);
+                DynamicParameters parameter = Config.GetData(Param, out ErrorMsg);
                 List<LantaTra> dt = AppConnectionConfig.conOpen().Query<LantaTra>("Sp_Client_ObvoVik_WB_Operations", parameter, commandType: CommandType.StoredProcedure).ToList();
                 if (dt != null && dt.Count > 0)
                 {
@@ -459,8 +450,7 @@ namespace SoltaTo.Business_Repositories
             Param.Add("Reg_Type", UserType);
             try
             {
-                DynamicParameters parameter = new DynamicParameters();
-                parameter = Config.GetData(Param, out ErrorMsg);
+                DynamicParameters parameter = Config.GetData(Param, out ErrorMsg);
                 data = AppConnectionConfig.conOpen().Query<LantaTra>("Sp_Client_ObvoVik_WB_Operations", parameter, commandType: CommandType.StoredProcedure).FirstOrDefault();
             }
             catch (Exception ex)
@@ -492,8 +482,7 @@ namespace SoltaTo.Business_Repositories
             List<StudentAttendance> _atd = new List<StudentAttendance>();
             try
             {
-                DynamicParameters parameter = new DynamicParameters();
-                parameter = Config.GetData(Param, out ErrorMsg);
+                DynamicParameters parameter = Config.GetData(Param, out ErrorMsg);
                 _atd = AppConnectionConfig.conOpen().Query<StudentAttendance>(SP_Name, Param, commandType: CommandType.StoredProcedure).ToList();
             }
             catch (Exception ex)
@@ -507,8 +496,7 @@ namespace SoltaTo.Business_Repositories
             List<StudentAttendance> _atd = new List<StudentAttendance>();
             try
             {
-                DynamicParameters parameter = new DynamicParameters();
-                parameter = Config.GetData(Param, out ErrorMsg);
+                DynamicParameters parameter = Config.GetData(Param, out ErrorMsg);
                 _atd = AppConnectionConfig.conOpen().Query<StudentAttendance>(SP_Name, Param, commandType: CommandType.StoredProcedure).ToList();
             }
             catch (Exception ex)
@@ -542,8 +530,7 @@ namespace SoltaTo.Business_Repositories
             List<StudentReviews> _atd = new List<StudentReviews>();
             try
             {
-                DynamicParameters parameter = new DynamicParameters();
-                parameter = Config.GetData(Param, out ErrorMsg);
+                DynamicParameters parameter = Config.GetData(Param, out ErrorMsg);
                 _atd = AppConnectionConfig.conOpen().Query<StudentReviews>(SP_Name, Param, commandType: CommandType.StoredProcedure).ToList();
             }
             catch (Exception ex)
@@ -579,8 +566,7 @@ namespace SoltaTo.Business_Repositories
             List<StudentEnquiries> _Enquiries = new List<StudentEnquiries>();
             try
             {
-                DynamicParameters parameter = new DynamicParameters();
-                parameter = Config.GetData(Param, out ErrorMsg);
+                DynamicParameters parameter = Config.GetData(Param, out ErrorMsg);
                 _Enquiries = AppConnectionConfig.conOpen().Query<StudentEnquiries>(SP_Name, Param, commandType: CommandType.StoredProcedure).ToList();
             }
             catch (Exception ex)
@@ -597,8 +583,7 @@ namespace SoltaTo.Business_Repositories
             List<ImageGallery> _Pictures = new List<ImageGallery>();
             try
             {
-                DynamicParameters parameter = new DynamicParameters();
-                parameter = Config.GetData(Param, out ErrorMsg);
+                DynamicParameters parameter = Config.GetData(Param, out ErrorMsg);
                 _Pictures = AppConnectionConfig.conOpen().Query<ImageGallery>(SP_Name, Param, commandType: CommandType.StoredProcedure).ToList();
             }
             catch (Exception ex)
@@ -1497,8 +1482,7 @@ namespace SoltaTo.Business_Repositories
             string ErrorMsg = "";
             try
             {
-                DynamicParameters parameter = new DynamicParameters();
-                parameter = Config.GetData(Param, out ErrorMsg);
+                DynamicParameters parameter = Config.GetData(Param, out ErrorMsg);
                 _Enquiries = AppConnectionConfig.conOpen().Query<ClientEnquiries>(SP_Name, Param, commandType: CommandType.StoredProcedure).ToList();
             }
             catch (Exception ex)
@@ -1538,8 +1522,7 @@ namespace SoltaTo.Business_Repositories
             List<EaglePackages> _packages = new List<EaglePackages>();
             try
             {
-                DynamicParameters parameter = new DynamicParameters();
-                parameter = Config.GetData(Param, out ErrorMsg);
+                DynamicParameters parameter = Config.GetData(Param, out ErrorMsg);
                 _packages = AppConnectionConfig.conOpen().Query<EaglePackages>(SP_Name, Param, commandType: CommandType.StoredProcedure).ToList();
             }
             catch (Exception ex)
@@ -1555,8 +1538,7 @@ namespace SoltaTo.Business_Repositories
             List<EaglePackageFeatures> _packages = new List<EaglePackageFeatures>();
             try
             {
-                DynamicParameters parameter = new DynamicParameters();
-                parameter = Config.GetData(Param, out ErrorMsg);
+                DynamicParameters parameter = Config.GetData(Param, out ErrorMsg);
                 _packages = AppConnectionConfig.conOpen().Query<EaglePackageFeatures>(SP_Name, Param, commandType: CommandType.StoredProcedure).ToList();
             }
             catch (Exception ex)

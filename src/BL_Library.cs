@@ -54,17 +54,17 @@ namespace SoltaTo
         }
         public List<Training_Class_Scheduler> GetSchedule(string SP_Name, Dictionary<string, object> Params, out string ErrorMsg)
         {
-            List<Training_Class_Scheduler> LoginProfiles = new List<Training_Class_Scheduler>();
+            List<Training_Class_Scheduler> _Schedules = new List<Training_Class_Scheduler>();
             try
             {
-                LoginProfiles = _dl_Obj.GetSchedule(SP_Name, Params, out ErrorMsg);
+                _Schedules = _dl_Obj.GetSchedule(SP_Name, Params, out ErrorMsg);
             }
             catch (Exception ex)
             {
                 ErrorMsg = ex.Message;
-                LoginProfiles = new List<Training_Class_Scheduler>();
+                _Schedules = new List<Training_Class_Scheduler>();
             }
-            return LoginProfiles;
+            return _Schedules;
         }
         public List<LoginProfile> GetUserList(string SP_Name, Dictionary<string, object> Params, out string ErrorMsg)
         {
@@ -222,17 +222,17 @@ namespace SoltaTo
         }
         public List<ImageGallery> GetGalleryPictures(string SP_Name, Dictionary<string, object> Params, out string ErrorMsg)
         {
-            List<ImageGallery> objMenuLists = new List<ImageGallery>();
+            List<ImageGallery> _Pictures = new List<ImageGallery>();
             try
             {
-                objMenuLists = _dl_Obj.GetGalleryPictures(SP_Name, Params, out ErrorMsg);
+                _Pictures = _dl_Obj.GetGalleryPictures(SP_Name, Params, out ErrorMsg);
             }
             catch (Exception ex)
             {
                 ErrorMsg = ex.Message;
-                objMenuLists = new List<ImageGallery>();
+                _Pictures = new List<ImageGallery>();
             }
-            return objMenuLists;
+            return _Pictures;
         }
         public string UpdateGalleryPictures(ImageGallery Obj)
         {

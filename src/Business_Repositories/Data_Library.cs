@@ -97,45 +97,45 @@ namespace SoltaTo.Business_Repositories
         }
         public List<Training_Class_Scheduler> GetSchedule(string SP_Name, Dictionary<string, object> Param, out string ErrorMsg)
         {
-            List<Training_Class_Scheduler> _ProductDetails = new List<Training_Class_Scheduler>();
+            List<Training_Class_Scheduler> _Schedules = new List<Training_Class_Scheduler>();
             try
             {
                 DynamicParameters parameter = Config.GetData(Param, out ErrorMsg);
-                _ProductDetails = AppConnectionConfig.conOpen().Query<Training_Class_Scheduler>(SP_Name, Param, commandType: CommandType.StoredProcedure).ToList();
+                _Schedules = AppConnectionConfig.conOpen().Query<Training_Class_Scheduler>(SP_Name, Param, commandType: CommandType.StoredProcedure).ToList();
             }
             catch (Exception ex)
             {
                 ErrorMsg = ex.Message;
             }
-            return _ProductDetails;
+            return _Schedules;
         }
         public List<LoginProfile> GetClientUsers(string SP_Name, Dictionary<string, object> Param, out string ErrorMsg)
         {
-            List<LoginProfile> _ProductDetails = new List<LoginProfile>();
+            List<LoginProfile> _Users = new List<LoginProfile>();
             try
             {
                 DynamicParameters parameter = Config.GetData(Param, out ErrorMsg);
-                _ProductDetails = AppConnectionConfig.conOpen().Query<LoginProfile>(SP_Name, Param, commandType: CommandType.StoredProcedure).ToList();
+                _Users = AppConnectionConfig.conOpen().Query<LoginProfile>(SP_Name, Param, commandType: CommandType.StoredProcedure).ToList();
             }
             catch (Exception ex)
             {
                 ErrorMsg = ex.Message;
             }
-            return _ProductDetails;
+            return _Users;
         }
         public List<ClientInfo> GetClients(string SP_Name, Dictionary<string, object> Param, out string ErrorMsg)
         {
-            List<ClientInfo> _ProductDetails = new List<ClientInfo>();
+            List<ClientInfo> _Clients = new List<ClientInfo>();
             try
             {
                 DynamicParameters parameter = Config.GetData(Param, out ErrorMsg);
-                _ProductDetails = AppConnectionConfig.conOpen().Query<ClientInfo>(SP_Name, Param, commandType: CommandType.StoredProcedure).ToList();
+                _Clients = AppConnectionConfig.conOpen().Query<ClientInfo>(SP_Name, Param, commandType: CommandType.StoredProcedure).ToList();
             }
             catch (Exception ex)
             {
                 ErrorMsg = ex.Message;
             }
-            return _ProductDetails;
+            return _Clients;
         }
         public string UpdateSchedule(Training_Class_Scheduler Obj)
         {
@@ -179,17 +179,17 @@ namespace SoltaTo.Business_Repositories
         }
         public List<MenuTabs> GetMenuTabs(string SP_Name, Dictionary<string, object> Param, out string ErrorMsg)
         {
-            List<MenuTabs> _ProductDetails = new List<MenuTabs>();
+            List<MenuTabs> _MenuTabs = new List<MenuTabs>();
             try
             {
                 DynamicParameters parameter = Config.GetData(Param, out ErrorMsg);
-                _ProductDetails = AppConnectionConfig.conOpen().Query<MenuTabs>(SP_Name, Param, commandType: CommandType.StoredProcedure).ToList();
+                _MenuTabs = AppConnectionConfig.conOpen().Query<MenuTabs>(SP_Name, Param, commandType: CommandType.StoredProcedure).ToList();
             }
             catch (Exception ex)
             {
                 ErrorMsg = ex.Message;
             }
-            return _ProductDetails;
+            return _MenuTabs;
         }
         public string SavePhotos(ImageGallery Obj)
         {
@@ -282,17 +282,17 @@ namespace SoltaTo.Business_Repositories
         }
         public List<StudentCareer> GetCareerContent(string SP_Name, Dictionary<string, object> Param, out string ErrorMsg)
         {
-            List<StudentCareer> _Pictures = new List<StudentCareer>();
+            List<StudentCareer> _Careers = new List<StudentCareer>();
             try
             {
                 DynamicParameters parameter = Config.GetData(Param, out ErrorMsg);
-                _Pictures = AppConnectionConfig.conOpen().Query<StudentCareer>(SP_Name, Param, commandType: CommandType.StoredProcedure).ToList();
+                _Careers = AppConnectionConfig.conOpen().Query<StudentCareer>(SP_Name, Param, commandType: CommandType.StoredProcedure).ToList();
             }
             catch (Exception ex)
             {
                 ErrorMsg = ex.Message;
             }
-            return _Pictures;
+            return _Careers;
         }
         public string UpdateCareerContent(StudentCareer Obj)
         {
@@ -399,17 +399,17 @@ namespace SoltaTo.Business_Repositories
         }
         public List<LantaTra> GetLantaTra(string SP_Name, Dictionary<string, object> Param, out string ErrorMsg)
         {
-            List<LantaTra> _EvnoVio = new List<LantaTra>();
+            List<LantaTra> _lantaTra = new List<LantaTra>();
             try
             {
                 DynamicParameters parameter = Config.GetData(Param, out ErrorMsg);
-                _EvnoVio = AppConnectionConfig.conOpen().Query<LantaTra>(SP_Name, Param, commandType: CommandType.StoredProcedure).ToList();
+                _lantaTra = AppConnectionConfig.conOpen().Query<LantaTra>(SP_Name, Param, commandType: CommandType.StoredProcedure).ToList();
             }
             catch (Exception ex)
             {
                 ErrorMsg = ex.Message;
             }
-            return _EvnoVio;
+            return _lantaTra;
         }
         public LantaTra LantaTraLogin(string Username, string Password, int UserType)
         {
@@ -420,11 +420,11 @@ namespace SoltaTo.Business_Repositories
             try
             {
                 DynamicParameters parameter = Config.GetData(Param, out ErrorMsg);
-                List<LantaTra> dt = AppConnectionConfig.conOpen().Query<LantaTra>("Sp_Client_ObvoVik_WB_Operations", parameter, commandType: CommandType.StoredProcedure).ToList();
-                if (dt != null && dt.Count > 0)
+                List<LantaTra> _lantaTra = AppConnectionConfig.conOpen().Query<LantaTra>("Sp_Client_ObvoVik_WB_Operations", parameter, commandType: CommandType.StoredProcedure).ToList();
+                if (_lantaTra != null && _lantaTra.Count > 0)
                 {
 
-                    Registration = dt.Where(x => x.UserName == Username && x.Password == Password && x.IsActive == true && x.Reg_Type == UserType).Select(m => new LantaTra
+                    Registration = _lantaTra.Where(x => x.UserName == Username && x.Password == Password && x.IsActive == true && x.Reg_Type == UserType).Select(m => new LantaTra
                     {
                         id = m.id,
                         Created_On = m.Created_On,
@@ -611,7 +611,7 @@ namespace SoltaTo.Business_Repositories
         public string GetActivitiesLantavioModules(string SP_Name, Dictionary<string, object> Param)
         {
             string errorMsg = "";
-            string categories = "";
+            string result = "";
             try
             {
                 DynamicParameters parameter = new DynamicParameters();
@@ -622,7 +622,7 @@ namespace SoltaTo.Business_Repositories
 
                 if (Param != null)
                 {
-                    categories = JsonConvert.SerializeObject(new
+                    result = JsonConvert.SerializeObject(new
                     {
                         a = AppConnectionConfig.conOpen().Query<Lantavio_Activity>(SP_Name, parameter, commandType: CommandType.StoredProcedure).ToList(),
                     });
@@ -633,13 +633,13 @@ namespace SoltaTo.Business_Repositories
                 errorMsg = ex.Message;
             }
 
-            return categories;
+            return result;
         }
 
         public string GetCampaignsLantavioModules(string SP_Name, Dictionary<string, object> Param)
         {
             string errorMsg = "";
-            string categories = "";
+            string result = "";
             try
             {
                 DynamicParameters parameter = new DynamicParameters();
@@ -650,7 +650,7 @@ namespace SoltaTo.Business_Repositories
 
                 if (Param != null)
                 {
-                    categories = JsonConvert.SerializeObject(new
+                    result = JsonConvert.SerializeObject(new
                     {
                         a = AppConnectionConfig.conOpen().Query<Lantavio_Campaign>(SP_Name, parameter, commandType: CommandType.StoredProcedure).ToList(),
                     });
@@ -661,13 +661,13 @@ namespace SoltaTo.Business_Repositories
                 errorMsg = ex.Message;
             }
 
-            return categories;
+            return result;
         }
 
         public string GetGalleryLantavioModules(string SP_Name, Dictionary<string, object> Param)
         {
             string errorMsg = "";
-            string categories = "";
+            string result = "";
             try
             {
                 DynamicParameters parameter = new DynamicParameters();
@@ -678,7 +678,7 @@ namespace SoltaTo.Business_Repositories
 
                 if (Param != null)
                 {
-                    categories = JsonConvert.SerializeObject(new
+                    result = JsonConvert.SerializeObject(new
                     {
                         a = AppConnectionConfig.conOpen().Query<ImageGallery>(SP_Name, parameter, commandType: CommandType.StoredProcedure).ToList(),
                     });
@@ -689,13 +689,13 @@ namespace SoltaTo.Business_Repositories
                 errorMsg = ex.Message;
             }
 
-            return categories;
+            return result;
         }
 
         public string GetLantavioModulesDetails(string SP_Name, Dictionary<string, object> Param)
         {
             string errorMsg = "";
-            string categories = "";
+            string result = "";
             try
             {
                 DynamicParameters parameter = new DynamicParameters();
@@ -708,14 +708,14 @@ namespace SoltaTo.Business_Repositories
                 {
                     if (((dynamic)Param["action_type"]) == "activities")
                     {
-                        categories = JsonConvert.SerializeObject(new
+                        result = JsonConvert.SerializeObject(new
                         {
                             a = AppConnectionConfig.conOpen().Query<Lantavio_Activity>(SP_Name, parameter, commandType: CommandType.StoredProcedure).FirstOrDefault()
                         });
                     }
                     else if (((dynamic)Param["action_type"]) == "campaigns")
                     {
-                        categories = JsonConvert.SerializeObject(new
+                        result = JsonConvert.SerializeObject(new
                         {
                             a = AppConnectionConfig.conOpen().Query<Lantavio_Campaign>(SP_Name, parameter, commandType: CommandType.StoredProcedure).FirstOrDefault()
                         });
@@ -727,7 +727,7 @@ namespace SoltaTo.Business_Repositories
                 errorMsg = ex.Message;
             }
 
-            return categories;
+            return result;
         }
         #endregion
 
@@ -744,10 +744,10 @@ namespace SoltaTo.Business_Repositories
                     parameter = Config.GetData(Param, out errorMsg);
                 }
 
-                var dt = AppConnectionConfig.conOpen().Query<Matrix_About>(SP_Name, parameter, commandType: CommandType.StoredProcedure).FirstOrDefault();
-                if (dt != null)
+                var about = AppConnectionConfig.conOpen().Query<Matrix_About>(SP_Name, parameter, commandType: CommandType.StoredProcedure).FirstOrDefault();
+                if (about != null)
                 {
-                    result = JsonConvert.SerializeObject(dt);
+                    result = JsonConvert.SerializeObject(about);
                 }
             }
             catch (Exception ex)
@@ -1105,7 +1105,7 @@ namespace SoltaTo.Business_Repositories
 
         public List<CalverixCourses> GetCalverixCourses(string SP_Name, Dictionary<string, object> Param)
         {
-            List<CalverixCourses> _Pictures = new List<CalverixCourses>();
+            List<CalverixCourses> _Courses = new List<CalverixCourses>();
             string errorMsg = "";
             try
             {
@@ -1115,7 +1115,7 @@ namespace SoltaTo.Business_Repositories
                     parameter = Config.GetData(Param, out errorMsg);
                 }
 
-                _Pictures = AppConnectionConfig.conOpen().Query<CalverixCourses>(SP_Name, parameter, commandType: CommandType.StoredProcedure).ToList();
+                _Courses = AppConnectionConfig.conOpen().Query<CalverixCourses>(SP_Name, parameter, commandType: CommandType.StoredProcedure).ToList();
                 
             }
             catch (Exception ex)
@@ -1123,7 +1123,7 @@ namespace SoltaTo.Business_Repositories
                 errorMsg = ex.Message;
             }
 
-            return _Pictures;
+            return _Courses;
         }
 
         public List<Calverix_Blogs> GetCalverixBlogs(string SP_Name, Dictionary<string, object> Param)
@@ -1151,7 +1151,7 @@ namespace SoltaTo.Business_Repositories
 
         public List<CalverixAptitudeQuestions> GetCalverixAptitude(string SP_Name, Dictionary<string, object> Param)
         {
-            List<CalverixAptitudeQuestions> dt = new List<CalverixAptitudeQuestions>();
+            List<CalverixAptitudeQuestions> _Questions = new List<CalverixAptitudeQuestions>();
             string errorMsg = "";
             try
             {
@@ -1160,19 +1160,19 @@ namespace SoltaTo.Business_Repositories
                 {
                     parameter = Config.GetData(Param, out errorMsg);
                 }
-                dt = AppConnectionConfig.conOpen().Query<CalverixAptitudeQuestions>(SP_Name, parameter, commandType: CommandType.StoredProcedure).ToList();
+                _Questions = AppConnectionConfig.conOpen().Query<CalverixAptitudeQuestions>(SP_Name, parameter, commandType: CommandType.StoredProcedure).ToList();
                 
             }
             catch (Exception ex)
             {
                 errorMsg = ex.Message;
             }
-            return dt;
+            return _Questions;
         }
 
         public List<object> Get_TeacherAptitudeTest(string SP_Name, Dictionary<string, object> Param)
         {
-            List<object> dt = new List<object>();
+            List<object> result = new List<object>();
             string errorMsg = "";
             try
             {
@@ -1181,13 +1181,13 @@ namespace SoltaTo.Business_Repositories
                 {
                     parameter = Config.GetData(Param, out errorMsg);
                 }
-                dt = AppConnectionConfig.conOpen().Query<object>(SP_Name, parameter, commandType: CommandType.StoredProcedure).ToList();
+                result = AppConnectionConfig.conOpen().Query<object>(SP_Name, parameter, commandType: CommandType.StoredProcedure).ToList();
             }
             catch (Exception ex)
             {
                 errorMsg = ex.Message;
             }
-            return dt;
+            return result;
         }
 
         public string Calverix_InsertUpdateDelete_TeacherSchedule(CalverixTeacherSchedule Obj, string Command, int UpdateType = 0)
@@ -1287,7 +1287,7 @@ namespace SoltaTo.Business_Repositories
 
         public List<EvvemexCourses> GetEvvemexCourses(string SP_Name, Dictionary<string, object> Param)
         {
-            List<EvvemexCourses> _Pictures = new List<EvvemexCourses>();
+            List<EvvemexCourses> _Courses = new List<EvvemexCourses>();
             string errorMsg = "";
             try
             {
@@ -1297,7 +1297,7 @@ namespace SoltaTo.Business_Repositories
                     parameter = Config.GetData(Param, out errorMsg);
                 }
 
-                _Pictures = AppConnectionConfig.conOpen().Query<EvvemexCourses>(SP_Name, parameter, commandType: CommandType.StoredProcedure).ToList();
+                _Courses = AppConnectionConfig.conOpen().Query<EvvemexCourses>(SP_Name, parameter, commandType: CommandType.StoredProcedure).ToList();
 
             }
             catch (Exception ex)
@@ -1305,7 +1305,7 @@ namespace SoltaTo.Business_Repositories
                 errorMsg = ex.Message;
             }
 
-            return _Pictures;
+            return _Courses;
         }
 
         #endregion
@@ -1314,7 +1314,7 @@ namespace SoltaTo.Business_Repositories
 
         public List<ExcellentCourses> GetExcellentCourses(string SP_Name, Dictionary<string, object> Param)
         {
-            List<ExcellentCourses> _Pictures = new List<ExcellentCourses>();
+            List<ExcellentCourses> _Courses = new List<ExcellentCourses>();
             string errorMsg = "";
             try
             {
@@ -1324,7 +1324,7 @@ namespace SoltaTo.Business_Repositories
                     parameter = Config.GetData(Param, out errorMsg);
                 }
 
-                _Pictures = AppConnectionConfig.conOpen().Query<ExcellentCourses>(SP_Name, parameter, commandType: CommandType.StoredProcedure).ToList();
+                _Courses = AppConnectionConfig.conOpen().Query<ExcellentCourses>(SP_Name, parameter, commandType: CommandType.StoredProcedure).ToList();
 
             }
             catch (Exception ex)
@@ -1332,12 +1332,12 @@ namespace SoltaTo.Business_Repositories
                 errorMsg = ex.Message;
             }
 
-            return _Pictures;
+            return _Courses;
         }
 
         public List<ExcellentTeacherDetails> GetExcellentTeacherDetails(string SP_Name, Dictionary<string, object> Param)
         {
-            List<ExcellentTeacherDetails> _Pictures = new List<ExcellentTeacherDetails>();
+            List<ExcellentTeacherDetails> _Teachers = new List<ExcellentTeacherDetails>();
             string errorMsg = "";
             try
             {
@@ -1347,7 +1347,7 @@ namespace SoltaTo.Business_Repositories
                     parameter = Config.GetData(Param, out errorMsg);
                 }
 
-                _Pictures = AppConnectionConfig.conOpen().Query<ExcellentTeacherDetails>(SP_Name, parameter, commandType: CommandType.StoredProcedure).ToList();
+                _Teachers = AppConnectionConfig.conOpen().Query<ExcellentTeacherDetails>(SP_Name, parameter, commandType: CommandType.StoredProcedure).ToList();
 
             }
             catch (Exception ex)
@@ -1355,12 +1355,12 @@ namespace SoltaTo.Business_Repositories
                 errorMsg = ex.Message;
             }
 
-            return _Pictures;
+            return _Teachers;
         }
 
         public List<ExcellentTutorial> GetExcellentTutorials(string SP_Name, Dictionary<string, object> Param)
         {
-            List<ExcellentTutorial> _Pictures = new List<ExcellentTutorial>();
+            List<ExcellentTutorial> _Tutorials = new List<ExcellentTutorial>();
             string errorMsg = "";
             try
             {
@@ -1370,7 +1370,7 @@ namespace SoltaTo.Business_Repositories
                     parameter = Config.GetData(Param, out errorMsg);
                 }
 
-                _Pictures = AppConnectionConfig.conOpen().Query<ExcellentTutorial>(SP_Name, parameter, commandType: CommandType.StoredProcedure).ToList();
+                _Tutorials = AppConnectionConfig.conOpen().Query<ExcellentTutorial>(SP_Name, parameter, commandType: CommandType.StoredProcedure).ToList();
 
             }
             catch (Exception ex)
@@ -1378,7 +1378,7 @@ namespace SoltaTo.Business_Repositories
                 errorMsg = ex.Message;
             }
 
-            return _Pictures;
+            return _Tutorials;
         }
 
         #endregion
@@ -1409,7 +1409,7 @@ namespace SoltaTo.Business_Repositories
 
         public List<GalleryCategories> GetGalleryCategories(string SP_Name, Dictionary<string, object> Param)
         {
-            List<GalleryCategories> _Pictures = new List<GalleryCategories>();
+            List<GalleryCategories> _Categories = new List<GalleryCategories>();
             string errorMsg = "";
             try
             {
@@ -1419,7 +1419,7 @@ namespace SoltaTo.Business_Repositories
                     parameter = Config.GetData(Param, out errorMsg);
                 }
 
-                _Pictures = AppConnectionConfig.conOpen().Query<GalleryCategories>(SP_Name, parameter, commandType: CommandType.StoredProcedure).ToList();
+                _Categories = AppConnectionConfig.conOpen().Query<GalleryCategories>(SP_Name, parameter, commandType: CommandType.StoredProcedure).ToList();
 
             }
             catch (Exception ex)
@@ -1427,7 +1427,7 @@ namespace SoltaTo.Business_Repositories
                 errorMsg = ex.Message;
             }
 
-            return _Pictures;
+            return _Categories;
         }
 
         public List<ImageGallery>GetGalleryImagesByFolder(string SP_Name, Dictionary<string, object> Param)
@@ -1535,17 +1535,17 @@ namespace SoltaTo.Business_Repositories
         public List<EaglePackageFeatures> GetEaglePackagesByID(string SP_Name, Dictionary<string, object> Param)
         {
             string ErrorMsg = "";
-            List<EaglePackageFeatures> _packages = new List<EaglePackageFeatures>();
+            List<EaglePackageFeatures> _features = new List<EaglePackageFeatures>();
             try
             {
                 DynamicParameters parameter = Config.GetData(Param, out ErrorMsg);
-                _packages = AppConnectionConfig.conOpen().Query<EaglePackageFeatures>(SP_Name, Param, commandType: CommandType.StoredProcedure).ToList();
+                _features = AppConnectionConfig.conOpen().Query<EaglePackageFeatures>(SP_Name, Param, commandType: CommandType.StoredProcedure).ToList();
             }
             catch (Exception ex)
             {
                 ErrorMsg = ex.Message;
             }
-            return _packages;
+            return _features;
         }
 
         public string DeleteEaglePackage(EaglePackages Obj)
@@ -1671,7 +1671,7 @@ namespace SoltaTo.Business_Repositories
 
         public List<EagleRegistration> GetEagleRegDetails(string SP_Name, Dictionary<string, object> Param)
         {
-            List<EagleRegistration> _Reviews = new List<EagleRegistration>();
+            List<EagleRegistration> _Registrations = new List<EagleRegistration>();
             string errorMsg = "";
             try
             {
@@ -1680,13 +1680,13 @@ namespace SoltaTo.Business_Repositories
                 {
                     parameter = Config.GetData(Param, out errorMsg);
                 }
-                _Reviews = AppConnectionConfig.conOpen().Query<EagleRegistration>(SP_Name, parameter, commandType: CommandType.StoredProcedure).ToList();
+                _Registrations = AppConnectionConfig.conOpen().Query<EagleRegistration>(SP_Name, parameter, commandType: CommandType.StoredProcedure).ToList();
             }
             catch (Exception ex)
             {
                 errorMsg = ex.Message;
             }
-            return _Reviews;
+            return _Registrations;
         }
 
         #endregion
@@ -1695,7 +1695,7 @@ namespace SoltaTo.Business_Repositories
         public string GetActivitiesPoliticalModules(string SP_Name, Dictionary<string, object> Param)
         {
             string errorMsg = "";
-            string categories = "";
+            string result = "";
             try
             {
                 DynamicParameters parameter = new DynamicParameters();
@@ -1706,7 +1706,7 @@ namespace SoltaTo.Business_Repositories
 
                 if (Param != null)
                 {
-                    categories = JsonConvert.SerializeObject(new
+                    result = JsonConvert.SerializeObject(new
                     {
                         a = AppConnectionConfig.conOpen().Query<Political_Activity>(SP_Name, parameter, commandType: CommandType.StoredProcedure).ToList(),
                     });
@@ -1717,13 +1717,13 @@ namespace SoltaTo.Business_Repositories
                 errorMsg = ex.Message;
             }
 
-            return categories;
+            return result;
         }
 
         public string GetCampaignsPoliticalModules(string SP_Name, Dictionary<string, object> Param)
         {
             string errorMsg = "";
-            string categories = "";
+            string result = "";
             try
             {
                 DynamicParameters parameter = new DynamicParameters();
@@ -1734,7 +1734,7 @@ namespace SoltaTo.Business_Repositories
 
                 if (Param != null)
                 {
-                    categories = JsonConvert.SerializeObject(new
+                    result = JsonConvert.SerializeObject(new
                     {
                         a = AppConnectionConfig.conOpen().Query<Political_Campaign>(SP_Name, parameter, commandType: CommandType.StoredProcedure).ToList(),
                     });
@@ -1745,13 +1745,13 @@ namespace SoltaTo.Business_Repositories
                 errorMsg = ex.Message;
             }
 
-            return categories;
+            return result;
         }
 
         public string GetGalleryPoliticalModules(string SP_Name, Dictionary<string, object> Param)
         {
             string errorMsg = "";
-            string categories = "";
+            string result = "";
             try
             {
                 DynamicParameters parameter = new DynamicParameters();
@@ -1762,7 +1762,7 @@ namespace SoltaTo.Business_Repositories
 
                 if (Param != null)
                 {
-                    categories = JsonConvert.SerializeObject(new
+                    result = JsonConvert.SerializeObject(new
                     {
                         a = AppConnectionConfig.conOpen().Query<ImageGallery>(SP_Name, parameter, commandType: CommandType.StoredProcedure).ToList(),
                     });
@@ -1773,13 +1773,13 @@ namespace SoltaTo.Business_Repositories
                 errorMsg = ex.Message;
             }
 
-            return categories;
+            return result;
         }
 
         public string GetPoliticalModulesDetails(string SP_Name, Dictionary<string, object> Param)
         {
             string errorMsg = "";
-            string categories = "";
+            string result = "";
             try
             {
                 DynamicParameters parameter = new DynamicParameters();
@@ -1792,14 +1792,14 @@ namespace SoltaTo.Business_Repositories
                 {
                     if (((dynamic)Param["action_type"]) == "activities")
                     {
-                        categories = JsonConvert.SerializeObject(new
+                        result = JsonConvert.SerializeObject(new
                         {
                             a = AppConnectionConfig.conOpen().Query<Political_Activity>(SP_Name, parameter, commandType: CommandType.StoredProcedure).FirstOrDefault()
                         });
                     }
                     else if (((dynamic)Param["action_type"]) == "campaigns")
                     {
-                        categories = JsonConvert.SerializeObject(new
+                        result = JsonConvert.SerializeObject(new
                         {
                             a = AppConnectionConfig.conOpen().Query<Political_Campaign>(SP_Name, parameter, commandType: CommandType.StoredProcedure).FirstOrDefault()
                         });
@@ -1811,7 +1811,7 @@ namespace SoltaTo.Business_Repositories
                 errorMsg = ex.Message;
             }
 
-            return categories;
+            return result;
         }
 
         #endregion

@@ -25,7 +25,7 @@ namespace SoltaTo.Business_Repositories
     { 
         #region ClientSetup
 
-        #region Commom Microsoft Methods
+        #region Common Microsoft Methods
 
         #region Login
 
@@ -52,7 +52,7 @@ namespace SoltaTo.Business_Repositories
                 {
                     Session["Uid"] = Result.id.ToString();
                     Session["U_ClientID"] = Result.ClientId.ToString();
-                    var dt1 = new
+                    var LoginResponse = new
                     {
                         url = "/home",
                         status = "Valid",
@@ -63,7 +63,7 @@ namespace SoltaTo.Business_Repositories
                         Username = Result.UserName.ToString(),
                         CID = Result.ClientId.ToString()
                     };
-                    return JsonConvert.SerializeObject(dt1);
+                    return JsonConvert.SerializeObject(LoginResponse);
                 }
                 else
                 {
@@ -219,7 +219,7 @@ namespace SoltaTo.Business_Repositories
         [WebMethod(EnableSession = true)]
         [System.Web.Script.Services.ScriptMethod(ResponseFormat = System.Web.Script.Services.ResponseFormat.Json)]
         public string SavePhotos()
-            {
+        {
             try
             {
                 if (!Bl_Obj.CheckLogin())
@@ -238,7 +238,6 @@ namespace SoltaTo.Business_Repositories
                 {
                     return "Invalid File Type";
                 }
-                string applicationURL = HttpContext.Current.Request.Url.GetLeftPart(UriPartial.Authority).ToString();
                 string parsedFileName = "C_" + ClientID + "-" + Guid.NewGuid().ToString("N") + Path.GetExtension(file.FileName);
 
                 string savepath = Path.Combine(HttpContext.Current.Server.MapPath(Convert.ToString(ConfigurationManager.AppSettings["ImagePath"])), ClientID);
@@ -292,8 +291,6 @@ namespace SoltaTo.Business_Repositories
         [System.Web.Script.Services.ScriptMethod(UseHttpGet = true, ResponseFormat = System.Web.Script.Services.ResponseFormat.Json)]
         public string UpdateGalleryPictures(ImageGallery Obj)
         {
-            Dictionary<string, object> objDic = new Dictionary<string, object>();
-
             return JsonConvert.SerializeObject(Bl_Obj.UpdateGalleryPictures(Obj));
         }
 
@@ -301,8 +298,6 @@ namespace SoltaTo.Business_Repositories
         [System.Web.Script.Services.ScriptMethod(UseHttpGet = true, ResponseFormat = System.Web.Script.Services.ResponseFormat.Json)]
         public string DeleteGalleryPictures(ImageGallery Obj)
         {
-            Dictionary<string, object> objDic = new Dictionary<string, object>();
-
             return JsonConvert.SerializeObject(Bl_Obj.DeleteGalleryPictures(Obj));
         }
 
@@ -327,8 +322,7 @@ namespace SoltaTo.Business_Repositories
             }
 
             return JsonConvert.SerializeObject(ItemList);
-
-         }
+        }
         #endregion
 
         #region Logout
@@ -485,7 +479,6 @@ namespace SoltaTo.Business_Repositories
         public string GetStudentsForAttendance()
         {
             string Error = "";
-            List<StudentAttendance> ItemList = new List<StudentAttendance>();
 
             Dictionary<string, object> objDic = new Dictionary<string, object>();
             string CommandName = "Sp_Client_ObvoVik_WB_Operations";
@@ -500,7 +493,6 @@ namespace SoltaTo.Business_Repositories
         public string GetAttendanceByStudentsID(int StudentID)
         {
             string Error = "";
-            List<StudentAttendance> ItemList = new List<StudentAttendance>();
 
             Dictionary<string, object> objDic = new Dictionary<string, object>();
             string CommandName = "Sp_Client_ObvoVik_WB_Operations";
@@ -522,7 +514,6 @@ namespace SoltaTo.Business_Repositories
         public string GetReviewByStudentID(int Id = 0)
         {
             string Error = "";
-            List<StudentReviews> ItemList = new List<StudentReviews>();
 
             Dictionary<string, object> objDic = new Dictionary<string, object>();
             string CommandName = "Sp_Client_ObvoVik_WB_Operations";
@@ -567,7 +558,6 @@ namespace SoltaTo.Business_Repositories
         public string GetStudentsEnquiries()
         {
             string Error = "";
-            List<StudentEnquiries> ItemList = new List<StudentEnquiries>();
 
             Dictionary<string, object> objDic = new Dictionary<string, object>();
             string CommandName = "Sp_Client_ObvoVik_WB_Operations";
@@ -581,7 +571,6 @@ namespace SoltaTo.Business_Repositories
         public string GetLatestAdvertisements()
         {
             string Error = "";
-            ImageGallery ItemRes = new ImageGallery();
             Dictionary<string, object> objDic = new Dictionary<string, object>();
             string CommandName = "Sp_Client_ObvoVik_WB_Operations";
             objDic.Add("Command", "GetLatestAdvertisement");
@@ -893,8 +882,7 @@ namespace SoltaTo.Business_Repositories
 
                     objDic.Clear();
                     objDic.Add("Command", "GetUser");
-                    CalverixRegistration Item = new CalverixRegistration();
-                    Item = Bl_Obj.Calverix_GetRegisteredUsers("Sp_Manage_Calverix_Community", objDic)
+                    CalverixRegistration Item = Bl_Obj.Calverix_GetRegisteredUsers("Sp_Manage_Calverix_Community", objDic)
                         .Where(x => x.id == Result)
                         .FirstOrDefault();
 
@@ -950,7 +938,7 @@ namespace SoltaTo.Business_Repositories
                     });
                 }
             }
-            catch (Exception msg)
+            catch (Exception)
             {
                 return JsonConvert.SerializeObject(new { Message = "System Exception Occured, please try after some time", RegisteredFor = 0, Status = 2, Result = "", UserFoundIncomplete = 0, AptutudeFound = 0 });
             }
@@ -967,13 +955,9 @@ namespace SoltaTo.Business_Repositories
             try
             {
                 Dictionary<string, object> objDic = new Dictionary<string, object>();
-
-                objDic.Clear();
                 objDic.Add("Command", "GetUser");
 
-                CalverixRegistration Item = new CalverixRegistration();
-
-                Item = Bl_Obj.Calverix_GetRegisteredUsers("Sp_Manage_Calverix_Community", objDic)
+                CalverixRegistration Item = Bl_Obj.Calverix_GetRegisteredUsers("Sp_Manage_Calverix_Community", objDic)
                 .Where(x => x.User_PhoneNo == UserName && x.UserPassword == Password)
                 .Select(x => new CalverixRegistration
                 {

@@ -1,6 +1,5 @@
 using SoltaTo.Business_Repositories;
 using SoltaTo.Models;
-using MultipartDataMediaFormatter.Infrastructure;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

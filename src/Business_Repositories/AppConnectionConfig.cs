@@ -1,5 +1,4 @@
 using Dapper;
-using MultipartDataMediaFormatter.Infrastructure;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -7,22 +6,16 @@ using System.Linq;
 using System.Net;
 using System.Net.Mail;
 using System.Text;
-using System.Net.Http;
 using System.Configuration;
 using System.Data.SqlClient;
 using System.Data;
-using System.Web.Http;
-using System.Net.Http.Headers;
 using System.Web;
-using Newtonsoft.Json.Linq;
-using Newtonsoft.Json.Converters;
 
 namespace SoltaTo.Business_Repositories
 {
     public class AppConnectionConfig
     {
         static string connect = System.Configuration.ConfigurationManager.ConnectionStrings["connect"].ConnectionString;
-        private SqlCommand cmd;
         // One connection per thread, so that concurrent requests never share or close each other's.
         [ThreadStatic]
         private static SqlConnection con = null;
@@ -167,17 +160,13 @@ namespace SoltaTo.Business_Repositories
         }
         public static string Base64EncodingHTMLMethod(string Data)
         {
-            // The array allocated here is discarded and replaced by the result of GetBytes, whose
-            // length can exceed Data.Length for non-ASCII text.
-            byte[] encData_byte = new byte[Data.Length];
-            encData_byte = System.Text.Encoding.UTF8.GetBytes(Data);
+            byte[] encData_byte = System.Text.Encoding.UTF8.GetBytes(Data);
             string encodedData = Convert.ToBase64String(encData_byte);
             return encodedData;
         }
         public string Base64EncodingMethod(string Data)
         {
-            byte[] encData_byte = new byte[Data.Length];
-            encData_byte = System.Text.Encoding.UTF8.GetBytes(Data);
+            byte[] encData_byte = System.Text.Encoding.UTF8.GetBytes(Data);
             string encodedData = Convert.ToBase64String(encData_byte);
             return encodedData;
         }
